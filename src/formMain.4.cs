@@ -1,0 +1,6 @@
+using System.Windows.Forms;
+
+namespace Protest {
+	public partial class formMain : Form {
+	}
+}
