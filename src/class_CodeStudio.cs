@@ -377,7 +377,7 @@ namespace Protest
                 fi.Delete();
         }
 
-        string updString(string text) { return '\"' + text + '\"'; }
+        string updString(string text) { return '\"' + text.Replace('\\', Path.DirectorySeparatorChar) + '\"'; }
 
         // Компиляция и сохранение
         public int CompileFile(DocumentForm code, string extention)

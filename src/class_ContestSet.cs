@@ -187,7 +187,7 @@ namespace Protest
             foreach (DirectoryInfo folder in folders)
             {
                 string user_name = folder.Name;
-                string query = "SELECT * FROM [users] WHERE [folder] = '" + folder.ToString().Replace("'", "''") + "';";
+                string query = "SELECT * FROM [users] WHERE [folder] = '" + folder.Name.Replace("'", "''") + "';";
                 System.Data.DataRow[] data = mydb.drExecute(query);
                 if (data.Length == 0)
                 {

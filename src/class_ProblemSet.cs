@@ -566,11 +566,11 @@ namespace Protest {
 
 			class_Problem problem = new class_Problem(mydb, id);
 
-            // solutionName holds the folder up to and including the last backslash, and
+            // solutionName holds the folder up to and including the last separator, and
             // solutionExtension holds the file name. For example, "C:\src\a.cpp" gives "C:\src\",
             // base "a" and extension ".cpp".
-            string solutionName = solution_path.Substring(0, solution_path.LastIndexOf("\\") + 1);
-            string solutionExtension = solution_path.Substring(solution_path.LastIndexOf("\\") + 1);
+            string solutionName = solution_path.Substring(0, solution_path.LastIndexOfAny(new char[] { '\\', '/' }) + 1);
+            string solutionExtension = solution_path.Substring(solution_path.LastIndexOfAny(new char[] { '\\', '/' }) + 1);
 
 			if (solutionExtension.LastIndexOf(".") == -1) {
 				formMessage error = new formMessage("Ok", settings);

@@ -5,8 +5,6 @@ using System.IO;
 using System.Windows.Forms;
 using System.Drawing;
 using WeifenLuo.WinFormsUI.Docking;
-using ScintillaNet;
-using COPY_FILE_EX;
 using System.Reflection.Emit;
 using System.Resources;
 using Microsoft.CSharp;

@@ -722,7 +722,7 @@ namespace Protest
             // The checker is rewritten when a standard checker is used, or when the chosen file is
             // not already the destination "checker" file in the problem folder.
             if ((problem.Get_Standart_Checker())
-                || (problem.Get_Checker_Dir() + @"\" + problem.Get_Checker_Name() + problem.Get_Checker_Extention() != (dest_folder + @"\checker" + _problem.Get_Checker_Extention())))
+                || ((problem.Get_Checker_Dir() + @"\" + problem.Get_Checker_Name() + problem.Get_Checker_Extention()).Replace('\\', '/') != (dest_folder + @"\checker" + _problem.Get_Checker_Extention()).Replace('\\', '/')))
             {
                 // The old checker file is deleted by its stored name before the new one is copied
                 // as "checker" plus its extension.

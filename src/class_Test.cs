@@ -17,7 +17,7 @@ namespace Protest
 
         private string updString(string text)
         {
-            return "\"" + text + "\"";
+            return "\"" + text.Replace('\\', System.IO.Path.DirectorySeparatorChar) + "\"";
         }
 
         private string sqlString(string text)

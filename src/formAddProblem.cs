@@ -6,7 +6,6 @@ namespace Protest
     using System.Drawing;
     using System.IO;
     using System.Windows.Forms;
-    using SQLite.NET;
 
     public class formAddProblem : Form
     {
@@ -135,7 +134,7 @@ namespace Protest
                     string[] directories = Directory.GetDirectories(dir);
                     foreach (string dir2 in directories)
                     {
-                        st = dir2.Substring(dir2.LastIndexOf('\\') + 1);
+                        st = dir2.Substring(dir2.LastIndexOfAny(new char[] { '\\', '/' }) + 1);
                         this.treeView1.Nodes[drivesAmount - 1].Nodes.Add(dir2, st, 0);
                         this.treeView1.Nodes[drivesAmount - 1].Nodes[this.treeView1.Nodes[drivesAmount - 1].Nodes.Count - 1].Tag = -1;
                     }
@@ -200,7 +199,7 @@ namespace Protest
                 foreach (string dir in dirs_other)
                 {
                     kol_other++;
-                    string st_other = dir.Substring(dir.LastIndexOf('\\') + 1);
+                    string st_other = dir.Substring(dir.LastIndexOfAny(new char[] { '\\', '/' }) + 1);
                     // Nodes are keyed by full path, so a child already present from an earlier
                     // load is not added twice.
                     if (e.Node.Nodes[dir] == null)
@@ -233,7 +232,7 @@ namespace Protest
                         {
                             TreeNode treenode2 = new TreeNode();
                             treenode2.Name = dir;
-                            treenode2.Text = dir.Substring(dir.LastIndexOf('\\') + 1);
+                            treenode2.Text = dir.Substring(dir.LastIndexOfAny(new char[] { '\\', '/' }) + 1);
                             e.Node.Nodes[kol_other - 1].Nodes.Add(treenode2.Name, treenode2.Text, 0);
                             e.Node.Nodes[kol_other - 1].Nodes[e.Node.Nodes[kol_other - 1].Nodes.Count - 1].Tag = -1;
                         }

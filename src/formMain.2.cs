@@ -362,6 +362,7 @@ namespace Protest
 			if (CodeStudio.ActiveDocument.Tag.ToString() != "") return;
 			if ((object)CodeStudio.ActiveDocument != null) {
 				CodeStudio.ActiveDocument.Save();
+				CodeStudio.updateLanguage();
 			}
 		}
 
@@ -371,6 +372,7 @@ namespace Protest
 			if (CodeStudio.ActiveDocument.Tag.ToString() != "") return;
 			if ((object)CodeStudio.ActiveDocument != null) {
 				CodeStudio.ActiveDocument.SaveAs();
+				CodeStudio.updateLanguage();
 			}
 		}
 

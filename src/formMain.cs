@@ -475,7 +475,7 @@ namespace Protest
             {
                 // Only the file name is shown. The full path is kept in Tag, and the test run
                 // reads it from there.
-                textBoxSolutionName.Text = openFileDialog1.FileName.Substring(openFileDialog1.FileName.LastIndexOf("\\") + 1);
+                textBoxSolutionName.Text = openFileDialog1.FileName.Substring(openFileDialog1.FileName.LastIndexOfAny(new char[] { '\\', '/' }) + 1);
                 textBoxSolutionName.Tag = openFileDialog1.FileName;
             }
         }
