@@ -833,13 +833,12 @@ namespace Protest
             // 
             // groupBoxChecker
             // 
-            this.groupBoxChecker.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.groupBoxChecker.Controls.Add(this.checkBoxStandart);
             this.groupBoxChecker.Controls.Add(this.comboBoxCheckers);
             this.groupBoxChecker.Controls.Add(this.buttonSelectChecker);
-            this.groupBoxChecker.Location = new System.Drawing.Point(420, 28);
+            this.groupBoxChecker.Location = new System.Drawing.Point(392, 28);
             this.groupBoxChecker.Name = "groupBoxChecker";
-            this.groupBoxChecker.Size = new System.Drawing.Size(210, 78);
+            this.groupBoxChecker.Size = new System.Drawing.Size(186, 78);
             this.groupBoxChecker.TabIndex = 13;
             this.groupBoxChecker.TabStop = false;
             this.groupBoxChecker.Text = "Checker";
@@ -861,9 +860,9 @@ namespace Protest
             this.comboBoxCheckers.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.comboBoxCheckers.Enabled = false;
             this.comboBoxCheckers.FormattingEnabled = true;
-            this.comboBoxCheckers.Location = new System.Drawing.Point(92, 19);
+            this.comboBoxCheckers.Location = new System.Drawing.Point(88, 19);
             this.comboBoxCheckers.Name = "comboBoxCheckers";
-            this.comboBoxCheckers.Size = new System.Drawing.Size(110, 21);
+            this.comboBoxCheckers.Size = new System.Drawing.Size(90, 21);
             this.comboBoxCheckers.TabIndex = 1;
             this.comboBoxCheckers.SelectedIndexChanged += new System.EventHandler(this.comboBoxCheckers_SelectedIndexChanged);
             // 
@@ -871,7 +870,7 @@ namespace Protest
             // 
             this.buttonSelectChecker.Location = new System.Drawing.Point(8, 46);
             this.buttonSelectChecker.Name = "buttonSelectChecker";
-            this.buttonSelectChecker.Size = new System.Drawing.Size(194, 24);
+            this.buttonSelectChecker.Size = new System.Drawing.Size(170, 24);
             this.buttonSelectChecker.TabIndex = 2;
             this.buttonSelectChecker.Text = "Select checker";
             this.buttonSelectChecker.UseVisualStyleBackColor = true;
