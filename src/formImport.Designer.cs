@@ -40,7 +40,7 @@ namespace Protest
             this.toolAdd = new System.Windows.Forms.ToolStripButton();
             this.statusStrip = new System.Windows.Forms.StatusStrip();
             this.toolProgressBar = new System.Windows.Forms.ToolStripProgressBar();
-            this.dataProblems = new System.Windows.Forms.DataGridView();
+            this.dataProblems = new Protest.SortCompareDataGridView();
             this.Checked = new System.Windows.Forms.DataGridViewCheckBoxColumn();
             this.Id = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Caption = new System.Windows.Forms.DataGridViewTextBoxColumn();

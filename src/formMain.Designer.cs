@@ -44,7 +44,7 @@ namespace Protest
             this.tabControl = new System.Windows.Forms.TabControl();
             this.tabProblemSet = new System.Windows.Forms.TabPage();
             this.splitContainer1 = new System.Windows.Forms.SplitContainer();
-            this.dataProblems = new System.Windows.Forms.DataGridView();
+            this.dataProblems = new Protest.SortCompareDataGridView();
             this.Checked = new System.Windows.Forms.DataGridViewCheckBoxColumn();
             this.Id = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Caption = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -103,7 +103,7 @@ namespace Protest
             this.buttonTestSolution = new System.Windows.Forms.Button();
             this.progressBar1 = new System.Windows.Forms.ProgressBar();
             this.tabSubmissions = new System.Windows.Forms.TabPage();
-            this.dataSubmissions = new System.Windows.Forms.DataGridView();
+            this.dataSubmissions = new Protest.SortCompareDataGridView();
             this.Submit = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Score = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Protocol = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -117,7 +117,7 @@ namespace Protest
             this.toolStripContests = new System.Windows.Forms.ToolStrip();
             this.toolAddContest = new System.Windows.Forms.ToolStripButton();
             this.toolDeleteContests = new System.Windows.Forms.ToolStripButton();
-            this.dataSolutions = new System.Windows.Forms.DataGridView();
+            this.dataSolutions = new Protest.SortCompareDataGridView();
             this.toolStripSolutions = new System.Windows.Forms.ToolStrip();
             this.toolSelectFolder = new System.Windows.Forms.ToolStripButton();
             this.toolTest = new System.Windows.Forms.ToolStripButton();

@@ -82,6 +82,13 @@ namespace WeifenLuo.WinFormsUI.Docking
             }
         }
 
+        // The contents shown before the panel had a window get theirs now, inside it.
+        protected override void OnHandleCreated(EventArgs e)
+        {
+            base.OnHandleCreated(e);
+            BeginInvoke((Action)(() => { foreach (DockContent content in contents) content.CreateWindow(); }));
+        }
+
         void TabMouseUp(object sender, MouseEventArgs e)
         {
             TabControl tabs = (TabControl)sender;
@@ -138,8 +145,17 @@ namespace WeifenLuo.WinFormsUI.Docking
             hidden = false;
             if (state == DockState.Unknown) state = DockState.Document;
             panel.Place(this);
-            // The handle is needed for BeginInvoke even while the tab is not selected.
-            if (!IsHandleCreated) CreateHandle();
+            CreateWindow();
+        }
+
+        // The window is needed for BeginInvoke even while the tab is not selected. It is made
+        // inside the panel's window, so it waits until the panel has one.
+        internal void CreateWindow()
+        {
+            Stack<Control> chain = new Stack<Control>();
+            for (Control control = this; control != null && !control.IsHandleCreated; control = control.Parent) chain.Push(control);
+            if (chain.Count == 0 || chain.Peek().Parent == null) return;
+            while (chain.Count > 0) { IntPtr handle = chain.Pop().Handle; }
         }
 
         public new void Show()

@@ -65,5 +65,217 @@ namespace Protest.Tests
                 Assert.Equal(1, Ui.Get<DataGridView>(main, "dataSubmissions").Rows.Count);
             }
         }
+
+        // Job 8, its rules: a wrong answer is judged WA by the checker, a source that does not
+        // compile is CE on every test, and the score counts the passed tests only.
+        [Fact]
+        public void WrongAndUncompilableSolutionsScoreZero()
+        {
+            using (formMain main = Ui.Start())
+            {
+                Ui.AddGpp();
+                Ui.AddProblems(main, true, Ui.ProblemFolder("sum", "1 2", "3", "5 5", "10"));
+                string id = Ui.TestSolution(main, Ui.Source("wrong.cpp", Ui.SumCpp.Replace("a+b", "a*b")));
+                string[] protocol = File.ReadAllLines(Path.Combine(Ui.Root, "Submits", id, "protocol.txt"));
+                Assert.StartsWith("WA ", protocol[1]);
+                Assert.StartsWith("WA ", protocol[2]);
+                id = Ui.TestSolution(main, Ui.Source("broken.cpp", "int main( {"));
+                protocol = File.ReadAllLines(Path.Combine(Ui.Root, "Submits", id, "protocol.txt"));
+                Assert.Equal("0", protocol[0].Split(' ')[0]);
+                Assert.StartsWith("CE ", protocol[2]);
+                Assert.Equal(0L, Ui.Query("SELECT [solved] FROM [problems];").Single()["solved"]);
+            }
+        }
+
+        // Job 3: the list follows the show filter, the search text and its case, the tag chips,
+        // and sorts Id as a number and Difficulty by rank.
+        [Fact]
+        public void FindProblemsByFilterSearchTagsAndSort()
+        {
+            using (formMain main = Ui.Start())
+            {
+                class_Database db = new class_Database(Ui.Db);
+                string[] difficulty = { "Hard", "Easy", "Medium" };
+                for (int i = 1; i <= 10; i++)
+                    db.iExecuteNonQuery("INSERT INTO [problems] ([name], [caption], [solved], [difficulty]) VALUES (?, ?, ?, ?);", 1, "p" + i, "Problem " + i, i == 2 ? 100 : 0, difficulty[i % 3]);
+                db.iExecuteNonQuery("INSERT INTO [topics] ([caption]) VALUES ('dp');", 1);
+                db.iExecuteNonQuery("INSERT INTO [tags] ([problem_id], [topic_id]) VALUES (3, 1), (10, 1);", 1);
+                DataGridView list = Ui.Get<DataGridView>(main, "dataProblems");
+                ComboBox show = Ui.Get<ComboBox>(main, "comboShow");
+                show.SelectedIndex = 2;
+                Assert.Equal(new[] { 2 }, list.Rows.Cast<DataGridViewRow>().Select(r => (int)r.Cells["Id"].Value));
+                show.SelectedIndex = 1;
+                Assert.Equal(9, list.Rows.Count);
+                show.SelectedIndex = 0;
+                Ui.Get<TextBox>(main, "textSearch").Text = "problem 1";
+                Assert.Equal(2, list.Rows.Count);
+                Ui.Get<CheckBox>(main, "checkRegister").Checked = true;
+                Assert.Equal(0, list.Rows.Count);
+                Ui.Get<CheckBox>(main, "checkRegister").Checked = false;
+                Ui.Get<TextBox>(main, "textSearch").Text = "";
+                Ui.Get<ComboBox>(main, "comboAddTag").Text = "dp";
+                Ui.Call(main, "buttonAddTag_Click");
+                Assert.Equal(new[] { 3, 10 }, list.Rows.Cast<DataGridViewRow>().Select(r => (int)r.Cells["Id"].Value).OrderBy(x => x));
+                FlowLayoutPanel chips = Ui.Get<FlowLayoutPanel>(main, "flowLayoutTag");
+                chips.Controls.Remove(chips.Controls[0]);
+                Assert.Equal(10, list.Rows.Count);
+                list.Sort(list.Columns["Id"], System.ComponentModel.ListSortDirection.Descending);
+                Assert.Equal(10, list.Rows[0].Cells["Id"].Value);
+                list.Sort(list.Columns["Difficulty"], System.ComponentModel.ListSortDirection.Ascending);
+                Assert.Equal(new[] { "Easy", "Medium", "Hard" }, list.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Difficulty"].Value.ToString()).Distinct());
+            }
+        }
+
+        // Job 4 and job 9: selecting a problem shows its fields, statement and submissions; the
+        // Protocol cell of a submission opens its protocol with each test's output.
+        [Fact]
+        public void ViewProblemAndOpenStoredProtocol()
+        {
+            using (formMain main = Ui.Start())
+            {
+                Ui.AddGpp();
+                Ui.AddProblems(main, true, Ui.ProblemFolder("sum", "1 2", "3", "5 5", "10"));
+                Ui.TestSolution(main, Ui.Source("sum.cpp", Ui.SumCpp));
+                DataGridView list = Ui.Get<DataGridView>(main, "dataProblems");
+                list.ClearSelection();
+                list.Rows[0].Selected = true;
+                Assert.Equal("sum", Ui.Get<TextBox>(main, "textBoxName").Text);
+                Assert.Equal("input.txt", Ui.Get<TextBox>(main, "textBoxInputFile").Text);
+                Assert.Contains("Add two numbers.", Ui.Get<RichTextBox>(main, "richStatement").Text);
+                DataGridView submissions = Ui.Get<DataGridView>(main, "dataSubmissions");
+                Assert.Equal("00000001", submissions.Rows[0].Cells["Submit"].Value);
+                Assert.Equal("Available", submissions.Rows[0].Cells["Protocol"].Value);
+                int tests = 0;
+                string output = null;
+                Ui.OnDialog<formFullProtocol>(f =>
+                {
+                    DataGridView grid = Ui.Get<DataGridView>(f, "dataTests");
+                    tests = grid.Rows.Count;
+                    grid.Rows[1].Selected = true;
+                    output = Ui.Get<TextBox>(f, "textBoxOutput").Text.Trim();
+                    f.Close();
+                });
+                Ui.Call(main, "dataSubmissions_CellMouseDoubleClick", null, Ui.Cell(submissions.Columns["Protocol"].Index, 0));
+                Assert.Equal(2, tests);
+                Assert.Equal("10", output);
+            }
+        }
+
+        // Job 5: Edit, then Save stores the fields and the difficulty in English, keeps the
+        // checker; Cancel puts the stored values back.
+        [Fact]
+        public void EditProblemSaveAndCancel()
+        {
+            using (formMain main = Ui.Start("russian"))
+            {
+                Ui.AddProblems(main, true, Ui.ProblemFolder("sum", "1 2", "3"));
+                Ui.Call(main, "toolEdit_Click");
+                TextBox caption = Ui.Get<TextBox>(main, "textBoxCaption");
+                Assert.False(caption.ReadOnly);
+                caption.Text = "Sum of two";
+                ToolStripComboBox difficulty = Ui.Get<ToolStripComboBox>(main, "toolComboBoxDifficulty");
+                difficulty.SelectedIndex = 3;
+                Assert.Equal("Сложная", difficulty.Text);
+                Ui.Call(main, "buttonSave_Click");
+                DataRow problem = Ui.Query("SELECT * FROM [problems];").Single();
+                Assert.Equal("Sum of two", problem["caption"]);
+                Assert.Equal("Hard", problem["difficulty"]);
+                Assert.True(File.Exists(Path.Combine(Ui.Root, "ProblemSet", "sum", "checker.cpp")));
+                Assert.True(caption.ReadOnly);
+                Ui.Call(main, "toolEdit_Click");
+                caption.Text = "Changed";
+                Ui.Call(main, "buttonCancel_Click");
+                Assert.Equal("Sum of two", caption.Text);
+                Assert.Equal("Sum of two", Ui.Query("SELECT [caption] FROM [problems];").Single()["caption"]);
+            }
+        }
+
+        // Job 6: the test editor adds a test, saves the edited input and answer, deletes a ticked
+        // test renumbering the rest, and stores the count.
+        [Fact]
+        public void EditProblemTests()
+        {
+            using (formMain main = Ui.Start())
+            {
+                Ui.AddProblems(main, true, Ui.ProblemFolder("sum", "1 2", "3", "5 5", "10"));
+                Ui.Call(main, "toolEdit_Click");
+                Ui.OnDialog<formTestEditor>(f =>
+                {
+                    ListView list = Ui.Get<ListView>(f, "listViewTest");
+                    Ui.Call(f, "toolAdd_Click");
+                    list.Items[2].Selected = true;
+                    Ui.Get<RichTextBox>(f, "richInput").Text = "7 8";
+                    Ui.Get<RichTextBox>(f, "richCorrect").Text = "15";
+                    list.Items[2].Selected = false;
+                    list.Items[0].Checked = true;
+                    Ui.Answer("Yes");
+                    Ui.Call(f, "toolDelete_Click");
+                    f.Close();
+                });
+                Ui.Call(main, "toolEdtisTests_Click");
+                Ui.Call(main, "buttonCancel_Click");
+                string tests = Path.Combine(Ui.Root, "ProblemSet", "sum", "tests");
+                Assert.Equal("5 5", File.ReadAllText(Path.Combine(tests, "001")).Trim());
+                Assert.Equal("7 8", File.ReadAllText(Path.Combine(tests, "002")).Trim());
+                Assert.Equal("15", File.ReadAllText(Path.Combine(tests, "002.a")).Trim());
+                Assert.False(File.Exists(Path.Combine(tests, "003")));
+                Assert.Equal(2L, Ui.Query("SELECT [test_count] FROM [problems];").Single()["test_count"]);
+            }
+        }
+
+        // Job 7: only the ticked problems are deleted, with their folders, after Yes.
+        [Fact]
+        public void DeleteTickedProblems()
+        {
+            using (formMain main = Ui.Start())
+            {
+                Ui.AddProblems(main, true, Ui.ProblemFolder("one", "1", "1"), Ui.ProblemFolder("two", "2", "2"));
+                DataGridView list = Ui.Get<DataGridView>(main, "dataProblems");
+                DataGridViewRow one = list.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells["Caption"].Value == "one");
+                one.Cells[0].Value = true;
+                Ui.Answer("No");
+                Ui.Call(main, "toolDelete_Click");
+                Assert.Equal(2, Ui.Query("SELECT * FROM [problems];").Length);
+                Ui.Answer("Yes");
+                Ui.Call(main, "toolDelete_Click");
+                Assert.Equal("two", Ui.Query("SELECT [name] FROM [problems];").Single()["name"]);
+                Assert.False(Directory.Exists(Path.Combine(Ui.Root, "ProblemSet", "one")));
+                Assert.Equal(1, list.Rows.Count);
+            }
+        }
+
+        // Job 10: a problem's submissions lose their stored files and show as not available.
+        [Fact]
+        public void DeleteProblemSubmissions()
+        {
+            using (formMain main = Ui.Start())
+            {
+                Ui.AddGpp();
+                Ui.AddProblems(main, true, Ui.ProblemFolder("sum", "1 2", "3"));
+                string id = Ui.TestSolution(main, Ui.Source("sum.cpp", Ui.SumCpp));
+                Ui.Answer("Yes");
+                Ui.OnDialog<formMessage>(f => Ui.Answer("Ok"));
+                Ui.Call(main, "toolDeleteSubmissions_Click");
+                Assert.False(Directory.Exists(Path.Combine(Ui.Root, "Submits", id)));
+                Ui.Call(main, "dataProblems_SelectionChanged");
+                Assert.Equal("Not available", Ui.Get<DataGridView>(main, "dataSubmissions").Rows[0].Cells["Protocol"].Value);
+            }
+        }
+
+        // The tree of formAddProblem names each folder node by the folder's own name.
+        [Fact]
+        public void AddProblemTreeNamesFoldersByName()
+        {
+            Ui.Reset();
+            using (formAddProblem form = new formAddProblem(new class_Settings()))
+            {
+                TreeNode root = form.treeView1.Nodes.Cast<TreeNode>().First(n => n.Name == "/");
+                Assert.Contains(root.Nodes.Cast<TreeNode>(), n => n.Text == "tmp" && n.Name == "/tmp");
+                form.treeView1.Nodes.Remove(root);
+                root.Expand();
+                TreeNode tmp = root.Nodes.Cast<TreeNode>().First(n => n.Text == "tmp");
+                Assert.True(tmp.Nodes.Count == 0 || tmp.Nodes.Cast<TreeNode>().All(n => !n.Text.Contains("/")));
+            }
+        }
     }
 }

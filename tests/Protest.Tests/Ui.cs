@@ -171,6 +171,25 @@ namespace Protest.Tests
 
         public const string SumCpp = "#include <fstream>\nint main(){std::ifstream in(\"input.txt\");std::ofstream out(\"output.txt\");long long a,b;in>>a>>b;out<<a+b<<std::endl;}\n";
 
+        // Tests a solution file on the selected problem as buttonTestSolution does, answering the
+        // protocol window; gives the submission's 8-digit id.
+        public static string TestSolution(formMain main, string solution, bool save = true)
+        {
+            TextBox name = Get<TextBox>(main, "textBoxSolutionName");
+            name.Text = Path.GetFileName(solution);
+            name.Tag = solution;
+            Get<CheckBox>(main, "checkSaveSubmit").Checked = save;
+            string id = null;
+            OnDialog<formFullProtocol>(f => { id = f.Text.Substring(f.Text.Length - 8); f.Close(); });
+            Call(main, "buttonTestSolution_Click");
+            return id;
+        }
+
+        public static DataGridViewCellMouseEventArgs Cell(int column, int row)
+        {
+            return new DataGridViewCellMouseEventArgs(column, row, 0, 0, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0));
+        }
+
         public static DataRow[] Query(string sql, params object[] values)
         {
             return new class_Database(Db).drExecute(sql, values);
