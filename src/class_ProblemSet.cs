@@ -589,6 +589,8 @@ namespace Protest {
 			double maxMemory = 0;
             
 			class_Test_Res[] test_results = Test_Mod.Test(ref solution, ref continue_Test, ref result, ref maxUser, ref maxMemory, first_incorrect, progressBar);
+			// Testing leaves the process in the run folder, which is deleted below.
+			System.IO.Directory.SetCurrentDirectory(System.Windows.Forms.Application.StartupPath);
 			// When testing is stopped, nothing is recorded. Only the run folder is removed.
 			if (!continue_Test) {
 				try {

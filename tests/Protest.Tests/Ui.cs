@@ -101,19 +101,20 @@ namespace Protest.Tests
             }
             catch (TargetInvocationException e)
             {
-                throw e.InnerException;
+                System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw();
+                throw;
             }
         }
 
         // Runs act on the next shown form of type T (a modal dialog), from inside its message loop.
-        public static void OnDialog<T>(Action<T> act) where T : Form
+        public static void OnDialog<T>(Action<T> act, string typeName = null) where T : Form
         {
             Timer timer = new Timer { Interval = 20 };
             timer.Tick += (s, e) =>
             {
                 foreach (Form form in Application.OpenForms)
                 {
-                    if (form is T && form.Visible)
+                    if (form is T && form.Visible && (typeName == null || form.GetType().Name == typeName))
                     {
                         timer.Dispose();
                         act((T)form);
@@ -188,6 +189,21 @@ namespace Protest.Tests
         public static DataGridViewCellMouseEventArgs Cell(int column, int row)
         {
             return new DataGridViewCellMouseEventArgs(column, row, 0, 0, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0));
+        }
+
+        // Answers the next file dialog (Mono's own form) with that file, or cancels it when null;
+        // a folder dialog cancelled keeps the SelectedPath it was given.
+        public static void PickFile(string path)
+        {
+            OnDialog<Form>(f =>
+            {
+                foreach (Control control in f.Controls)
+                    if (control is ComboBox && ((ComboBox)control).DropDownStyle != ComboBoxStyle.DropDownList && !(control.GetType().Name == "DirComboBox"))
+                        control.Text = path ?? "";
+                foreach (Control control in f.Controls)
+                    if (control is Button && control.Text == (path == null ? "Cancel" : "Open"))
+                        ((Button)control).PerformClick();
+            }, "DialogForm");
         }
 
         public static DataRow[] Query(string sql, params object[] values)
