@@ -201,9 +201,21 @@ namespace Protest.Tests
                     if (control is ComboBox && ((ComboBox)control).DropDownStyle != ComboBoxStyle.DropDownList && !(control.GetType().Name == "DirComboBox"))
                         control.Text = path ?? "";
                 foreach (Control control in f.Controls)
-                    if (control is Button && control.Text == (path == null ? "Cancel" : "Open"))
+                    if (control is Button && (path == null ? control.Text == "Cancel" : control.Text == "Open" || control.Text == "Save"))
                         ((Button)control).PerformClick();
             }, "DialogForm");
+        }
+
+        // Pumps the message loop until the condition holds, for at most ten seconds.
+        public static bool Wait(Func<bool> condition)
+        {
+            DateTime end = DateTime.Now.AddSeconds(10);
+            while (!condition() && DateTime.Now < end)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+            return condition();
         }
 
         public static DataRow[] Query(string sql, params object[] values)

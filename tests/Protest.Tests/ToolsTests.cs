@@ -1,0 +1,168 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Protest.Tests
+{
+    [Collection("Program")]
+    public class ToolsTests
+    {
+        // Job 11: the problems of another installation's folder are listed and the ticked ones
+        // imported with their files and tags.
+        [Fact]
+        public void ImportProblemsFromAnotherInstallation()
+        {
+            string other = Path.Combine(Path.GetTempPath(), "protest-tests", "other");
+            using (formMain main = Ui.Start())
+            {
+                Ui.AddProblems(main, true, Ui.ProblemFolder("sum", "1 2", "3"), Ui.ProblemFolder("max", "1 2", "2"));
+                new class_Database(Ui.Db).iExecuteNonQuery("INSERT INTO [topics] ([caption]) VALUES ('math'); INSERT INTO [tags] SELECT [id], 1 FROM [problems] WHERE [name] = 'max';", 1);
+            }
+            if (Directory.Exists(other))
+                Directory.Delete(other, true);
+            Directory.CreateDirectory(other);
+            File.Copy(Ui.Db, Path.Combine(other, "protest.sqlite"));
+            Directory.Move(Path.Combine(Ui.Root, "ProblemSet"), Path.Combine(other, "ProblemSet"));
+            using (formMain main = Ui.Start())
+            {
+                Ui.OnDialog<formImport>(f =>
+                {
+                    f.GetType().GetField("folder", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(f, other);
+                    Ui.Call(f, "toolRefresh_Click");
+                    DataGridView list = Ui.Get<DataGridView>(f, "dataProblems");
+                    Assert.Equal(2, list.Rows.Count);
+                    list.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["Caption"].Value == "max").Cells[0].Value = true;
+                    Ui.Call(f, "toolAdd_Click");
+                    Assert.Equal(1, list.Rows.Count);
+                    f.Close();
+                });
+                Ui.Call(main, "toolImport_Click");
+                Assert.Equal("max", Ui.Query("SELECT [name] FROM [problems];").Single()["name"]);
+                Assert.Equal("math", Ui.Query("SELECT [caption] FROM [topics] WHERE [id] IN (SELECT [topic_id] FROM [tags]);").Single()["caption"]);
+                Assert.True(File.Exists(Path.Combine(Ui.Root, "ProblemSet", "max", "tests", "001.a")));
+                Assert.Equal(1, Ui.Get<DataGridView>(main, "dataProblems").Rows.Count);
+            }
+        }
+
+        // Job 12: a compiler is added with its path, parameters and extensions, and deleted.
+        [Fact]
+        public void ManageCompilers()
+        {
+            using (formMain main = Ui.Start())
+            {
+                Ui.OnDialog<formCompilers>(f =>
+                {
+                    Ui.Get<TextBox>(f, "textBoxName").Text = "g++";
+                    Ui.Get<TextBox>(f, "textBoxParameters").Text = "$file -o $name";
+                    Ui.PickFile("/usr/bin/g++");
+                    Ui.Call(f, "buttonPath_Click");
+                    FlowLayoutPanel tags = Ui.Get<FlowLayoutPanel>(f, "panelTags");
+                    tags.Controls[0].Text = ".cpp";
+                    Ui.Call(f, "toolStripButtonAdd_Click");
+                    Assert.Equal(new object[] { "g++" }, Ui.Get<ListBox>(f, "listBoxCompilers").Items.Cast<object>());
+                    f.Close();
+                });
+                Ui.Call(main, "toolCompilers_Click");
+                DataRow compiler = Ui.Query("SELECT * FROM [compilers];").Single();
+                Assert.Equal("/usr/bin/g++", compiler["path"]);
+                Assert.Equal("$file -o $name", compiler["parameters"]);
+                Assert.Equal(".cpp", Ui.Query("SELECT [extention] FROM [compilers_extentions] WHERE [compiler_id] = ?;", compiler["id"]).Single()["extention"]);
+                Ui.OnDialog<formCompilers>(f =>
+                {
+                    Ui.Get<ListBox>(f, "listBoxCompilers").SelectedIndex = 0;
+                    Ui.Answer("Yes");
+                    Ui.Call(f, "toolStripButtonDelete_Click");
+                    f.Close();
+                });
+                Ui.Call(main, "toolCompilers_Click");
+                Assert.Empty(Ui.Query("SELECT * FROM [compilers];"));
+            }
+        }
+
+        // Job 13: a user is added, renamed with a folder, shown on the Statistics tab, and deleted.
+        [Fact]
+        public void ManageUsers()
+        {
+            using (formMain main = Ui.Start())
+            {
+                Ui.OnDialog<formUsers>(f =>
+                {
+                    DataGridView users = Ui.Get<DataGridView>(f, "dataUsers");
+                    Ui.Call(f, "toolStripButtonAdd_Click");
+                    users.EndEdit();
+                    users.Rows[0].Cells[1].Value = "O'Hara";
+                    users.Rows[0].Cells[2].Value = "ohara";
+                    Ui.Call(f, "dataUsers_CellEndEdit", null, new DataGridViewCellEventArgs(2, 0));
+                    f.Close();
+                });
+                Ui.Call(main, "usersToolStripMenuItem_Click");
+                DataRow user = Ui.Query("SELECT * FROM [users];").Single();
+                Assert.Equal("O'Hara", user["name"]);
+                Assert.Equal("ohara", user["folder"]);
+                Ui.Get<TabControl>(main, "tabControl").SelectedIndex = 2;
+                Assert.Equal("O'Hara", Ui.Get<DataGridView>(main, "dataUsers").Rows[1].Cells[0].Value);
+                Ui.OnDialog<formUsers>(f =>
+                {
+                    Ui.Get<DataGridView>(f, "dataUsers").CurrentCell = Ui.Get<DataGridView>(f, "dataUsers").Rows[0].Cells[1];
+                    Ui.Answer("Yes");
+                    Ui.Call(f, "toolStripButtonDelete_Click");
+                    f.Close();
+                });
+                Ui.Call(main, "usersToolStripMenuItem_Click");
+                Assert.Empty(Ui.Query("SELECT * FROM [users];"));
+            }
+        }
+
+        // Job 14: switching the language renames the open main window and the dialogs opened
+        // after; switching back restores the English texts.
+        [Fact]
+        public void SwitchInterfaceLanguage()
+        {
+            using (formMain main = Ui.Start("russian"))
+            {
+                TabControl tabs = Ui.Get<TabControl>(main, "tabControl");
+                string russian = tabs.TabPages[0].Text;
+                Assert.NotEqual("Problem set", russian);
+                Ui.OnDialog<formSettings>(f =>
+                {
+                    ComboBox languages = Ui.Get<ComboBox>(f, "comboBoxLanguage");
+                    Assert.Contains("russian", languages.Items.Cast<object>());
+                    languages.SelectedItem = "english";
+                    Ui.Call(f, "buttonOk_Click");
+                });
+                Ui.Call(main, "settingsToolStripMenuItem_Click");
+                Assert.Equal("english", Settings.Default.Language);
+                Assert.Equal("Problem set", tabs.TabPages[0].Text);
+                Assert.Equal("Tools", Ui.Get<ToolStripMenuItem>(main, "toolsToolStripMenuItem").Text);
+                Assert.Equal("All problems", Ui.Get<ComboBox>(main, "comboShow").Items[0]);
+                Ui.OnDialog<formSettings>(f =>
+                {
+                    Ui.Get<ComboBox>(f, "comboBoxLanguage").SelectedItem = "russian";
+                    Ui.Call(f, "buttonOk_Click");
+                });
+                Ui.Call(main, "settingsToolStripMenuItem_Click");
+                Assert.Equal(russian, tabs.TabPages[0].Text);
+                string title = null;
+                Ui.OnDialog<formCompilers>(f => { title = f.Text; f.Close(); });
+                Ui.Call(main, "toolCompilers_Click");
+                Assert.NotEqual("Compilers", title);
+            }
+        }
+
+        // Job 24: About shows the program's name in a message.
+        [Fact]
+        public void About()
+        {
+            using (formMain main = Ui.Start())
+            {
+                string text = null;
+                Ui.Answer("Ok", t => text = t);
+                Ui.Call(main, "aboutToolStripMenuItem_Click");
+                Assert.StartsWith("Protest 1.0", text);
+            }
+        }
+    }
+}
