@@ -100,6 +100,13 @@ namespace Protest
                 {
                     RenameItems(((ToolStrip)control).Items);
                 }
+                if (control is ListView)
+                {
+                    foreach (ColumnHeader column in ((ListView)control).Columns)
+                    {
+                        column.Text = Translate(column, column.Text);
+                    }
+                }
                 RenameControls(control.Controls);
             }
         }
