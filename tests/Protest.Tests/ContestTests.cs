@@ -88,7 +88,7 @@ namespace Protest.Tests
                 Assert.Equal(2, Ui.Query("SELECT * FROM [submissions] WHERE [contest_id] = 1;").Length);
                 DataGridView contests = Ui.Get<DataGridView>(main, "dataContests");
                 contests.ClearSelection();
-                Assert.Equal(0, grid.Columns.Count);
+                Assert.Empty(grid.Columns);
                 contests.Rows[0].Selected = true;
                 Assert.Equal(new[] { "Alice", "100", "100" }, Row(grid, "Alice"));
                 Assert.Equal(new[] { "Bob", "0", "0" }, Row(grid, "Bob"));
