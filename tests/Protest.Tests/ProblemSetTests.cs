@@ -262,19 +262,23 @@ namespace Protest.Tests
             }
         }
 
-        // The tree of formAddProblem names each folder node by the folder's own name.
+        // The tree of formAddProblem names each folder node by the folder's own name, keyed by
+        // its path, when the drives are listed and when a node is expanded.
         [Fact]
         public void AddProblemTreeNamesFoldersByName()
         {
             Ui.Reset();
+            Directory.CreateDirectory("/tmp/protest-tests/tree");
             using (formAddProblem form = new formAddProblem(new class_Settings()))
             {
                 TreeNode root = form.treeView1.Nodes.Cast<TreeNode>().First(n => n.Name == "/");
-                Assert.Contains(root.Nodes.Cast<TreeNode>(), n => n.Text == "tmp" && n.Name == "/tmp");
-                form.treeView1.Nodes.Remove(root);
+                TreeNode tmp = root.Nodes.Cast<TreeNode>().Single(n => n.Name == "/tmp");
+                Assert.Equal("tmp", tmp.Text);
                 root.Expand();
-                TreeNode tmp = root.Nodes.Cast<TreeNode>().First(n => n.Text == "tmp");
-                Assert.True(tmp.Nodes.Count == 0 || tmp.Nodes.Cast<TreeNode>().All(n => !n.Text.Contains("/")));
+                tmp.Expand();
+                TreeNode tests = tmp.Nodes.Cast<TreeNode>().Single(n => n.Name == "/tmp/protest-tests");
+                Assert.Equal("protest-tests", tests.Text);
+                Assert.Equal("tree", tests.Nodes.Cast<TreeNode>().Single(n => n.Name == "/tmp/protest-tests/tree").Text);
             }
         }
     }
