@@ -166,6 +166,12 @@ namespace Protest.Tests
             }
         }
 
+        static bool Started(System.Diagnostics.Process process, System.Diagnostics.Process first)
+        {
+            try { return process != first && process.Id > 0; }
+            catch (InvalidOperationException) { return false; }
+        }
+
         // Job 23: Compile and Run put the program's output in STDOUT and its exit code in INFO,
         // Abort stops a running program, and the panels come back from the Windows menu.
         [Fact]
@@ -186,8 +192,11 @@ namespace Protest.Tests
                 studio.OpenFile(Path.Combine(dir, "echo.cpp"));
                 Active(main).Text = "loop.cpp";
                 Active(main).Scintilla.Text = "int main(){for(;;);}";
+                System.Diagnostics.Process first = Ui.Get<System.Diagnostics.Process>(studio, "process");
                 Ui.Call(main, "runToolStripMenuItem_Click");
                 Assert.True(Ui.Get<ToolStripMenuItem>(main, "abortProcessToolStripMenuItem").Enabled);
+                // The program starts on a worker thread; Abort acts once that process is running.
+                Assert.True(Ui.Wait(() => Started(Ui.Get<System.Diagnostics.Process>(studio, "process"), first)));
                 Ui.Get<ToolStripMenuItem>(main, "abortProcessToolStripMenuItem").PerformClick();
                 Assert.True(Ui.Wait(() => studio.Info.Scintilla.Text.Contains("Process is interrupted")));
                 Active(main).Text = "broken.cpp";
