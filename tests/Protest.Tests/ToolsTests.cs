@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -149,6 +150,30 @@ namespace Protest.Tests
                 Ui.OnDialog<formCompilers>(f => { title = f.Text; f.Close(); });
                 Ui.Call(main, "toolCompilers_Click");
                 Assert.NotEqual("Compilers", title);
+            }
+        }
+
+        // Jobs 14 and 22: a first start that only reads the settings saves them as they were, so
+        // the next start keeps the language and the code studio's toolbar and line numbers.
+        [Fact]
+        public void SettingsKeptAcrossStarts()
+        {
+            Ui.Reset();
+            // A fresh home: no saved settings.
+            Environment.SetEnvironmentVariable("XDG_DATA_HOME", Path.Combine(Path.GetTempPath(), "protest-tests", "home-" + Guid.NewGuid()));
+            for (int start = 0; start < 2; start++)
+            {
+                // A new process has new settings objects, read from the saved file.
+                foreach (Type type in new[] { typeof(Settings), typeof(SettingsCodeStudio) })
+                    type.GetField("defaultInstance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, Activator.CreateInstance(type, true));
+                using (formMain main = new formMain())
+                {
+                    main.Show();
+                    Assert.Equal("russian", Settings.Default.Language);
+                    Assert.True(SettingsCodeStudio.Default.ToolBar);
+                    Assert.True(SettingsCodeStudio.Default.LineNumbers);
+                    main.Close();
+                }
             }
         }
 
