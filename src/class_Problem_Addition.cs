@@ -411,11 +411,13 @@ namespace Protest
 			for (int i = 0; i < items.Count; i++)
 			{
 				// Removing at i from both lists keeps items and grid rows matched by position. The
-				// loop goes on after a removal, so the element that moves into slot i is skipped.
+				// grid row goes first: removing it raises SelectionChanged, whose handler reads
+				// items by row index. The loop goes on after a removal, so the element that moves
+				// into slot i is skipped.
 				if (Convert.ToInt32(node.Tag) == items[i].index)
 				{
-					items.RemoveAt(i);
 					problemsList.Rows.RemoveAt(i);
+					items.RemoveAt(i);
 				}
 			}
 		}
