@@ -73,6 +73,8 @@ namespace Protest
                 }
 
             this.Update_List();
+            // The shown test is saved next under its new number; a deleted one is not saved.
+            this.last_index = this.listViewTest.SelectedItems.Count > 0 ? this.listViewTest.SelectedItems[0].Index : -1;
         }
 
         private void Save_Test(int index)

@@ -43,6 +43,34 @@ namespace Protest.Tests
             }
         }
 
+        // Job 2: with the last queued row selected, one press adds every ticked problem.
+        [Fact]
+        public void AddProblemsWithLastRowSelected()
+        {
+            using (formMain main = Ui.Start())
+            {
+                int left = -1;
+                Ui.OnDialog<formAddProblem>(f =>
+                {
+                    f.checkBoxStandart.Checked = true;
+                    foreach (string name in new[] { "first", "second" })
+                    {
+                        TreeNode node = f.treeView1.Nodes.Add(Ui.ProblemFolder(name, "1 2", "3"), name, 0);
+                        node.Tag = -1;
+                        node.Checked = true;
+                    }
+                    DataGridView list = Ui.Get<DataGridView>(f, "problemsList");
+                    list.Rows[1].Selected = true;
+                    f.buttonAddProblems.PerformClick();
+                    left = list.Rows.Count;
+                    f.Close();
+                });
+                Ui.Call(main, "toolAdd_Click");
+                Assert.Equal(0, left);
+                Assert.Equal(new object[] { "first", "second" }, Ui.Query("SELECT [name] FROM [problems] ORDER BY [name];").Select(r => r["name"]));
+            }
+        }
+
         // Job 8: a loaded solution is compiled, run on each test and judged by the standard
         // checker; the submission, its protocol and the solved percent are stored.
         [Fact]
@@ -220,6 +248,37 @@ namespace Protest.Tests
                 Assert.Equal("15", File.ReadAllText(Path.Combine(tests, "002.a")).Trim());
                 Assert.False(File.Exists(Path.Combine(tests, "003")));
                 Assert.Equal(2L, Ui.Query("SELECT [test_count] FROM [problems];").Single()["test_count"]);
+            }
+        }
+
+        // Job 6: deleting a test above the selected one, then selecting another, keeps every
+        // remaining test's own input and answer.
+        [Fact]
+        public void DeleteTestAboveSelectedKeepsTheOthers()
+        {
+            using (formMain main = Ui.Start())
+            {
+                Ui.AddProblems(main, true, Ui.ProblemFolder("four", "one", "1a", "two", "2a", "three", "3a", "four", "4a"));
+                Ui.Call(main, "toolEdit_Click");
+                Ui.OnDialog<formTestEditor>(f =>
+                {
+                    ListView list = Ui.Get<ListView>(f, "listViewTest");
+                    list.Items[2].Selected = true;
+                    list.Items[0].Checked = true;
+                    Ui.Answer("Yes");
+                    Ui.Call(f, "toolDelete_Click");
+                    list.Items[0].Selected = true;
+                    f.Close();
+                });
+                Ui.Call(main, "toolEdtisTests_Click");
+                Ui.Call(main, "buttonCancel_Click");
+                string tests = Path.Combine(Ui.Root, "ProblemSet", "four", "tests");
+                string[] names = { "two", "three", "four" };
+                for (int i = 0; i < 3; i++)
+                {
+                    Assert.Equal(names[i], File.ReadAllText(Path.Combine(tests, "00" + (i + 1))).Trim());
+                    Assert.Equal((i + 2) + "a", File.ReadAllText(Path.Combine(tests, "00" + (i + 1) + ".a")).Trim());
+                }
             }
         }
 
