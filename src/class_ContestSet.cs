@@ -376,15 +376,15 @@ namespace Protest
                     dataSolutions.Rows[dataSolutions.Rows.Count - 1].Cells[0].Tag = user_folder;
                 }
                 int score = Convert.ToInt32(row["score"].ToString().Trim());
-                // Cells hold the percentage of the problem's maximum, truncated: 7 of 10 gives 70,
-                // 2 of 3 gives 66.
-                Set_Score(current_row, dataSolutions.Rows[current_row].Cells[problem_name].ColumnIndex, score * 100 / max_score, max_score);
+                // The stored score is a percentage; cells hold the points it gives of the problem's
+                // maximum, truncated: 70 of 10 gives 7, 66 of 3 gives 1.
+                Set_Score(current_row, dataSolutions.Rows[current_row].Cells[problem_name].ColumnIndex, score * max_score / 100, max_score);
                 // In this mode the cell Tag holds the submission id, which Test_Problem deletes
                 // before re-testing.
                 dataSolutions.Rows[current_row].Cells[problem_name].Tag = row["id"].ToString().Trim();
             }
 
-            // Total sums the percentage cells between the Participants and Total columns, skipping
+            // Total sums the point cells between the Participants and Total columns, skipping
             // empty cells, which have no submission.
             for (int i = 0; i < dataSolutions.Rows.Count; i++)
             {
@@ -540,12 +540,12 @@ namespace Protest
             data = mydb.drExecute(query);
             int max_score = Convert.ToInt32(data[0]["max_score"].ToString().Trim());
            
-            Set_Score(row, col, score * 100 / max_score, max_score);
+            Set_Score(row, col, score * max_score / 100, max_score);
             // The Total cell is adjusted by the difference rather than re-summed. A total of 150
             // with this cell moving from 40 to 70 becomes 180.
             Set_Score(row, dataSolutions.Columns.Count - 1,
                 Convert.ToInt32(dataSolutions.Rows[row].Cells[dataSolutions.Columns.Count - 1].Value.ToString())
-                + score * 100 / max_score - old_score1, sum_max_score);
+                + score * max_score / 100 - old_score1, sum_max_score);
             dataSolutions.Refresh();
         }
 

@@ -95,6 +95,45 @@ namespace Protest.Tests
             }
         }
 
+        // Job 16: a cell shows the points of a problem whose max score isn't 100, coloured
+        // against that max, and the Total is the sum of the cells, after the run and reloaded.
+        [Fact]
+        public void ContestCellsShowPointsOfEachMaxScore()
+        {
+            using (formMain main = Ui.Start())
+            {
+                Ui.AddGpp();
+                Ui.AddProblems(main, true, Ui.ProblemFolder("sum", "1 2", "3", "5 5", "10"), Ui.ProblemFolder("half", "1 2", "3", "5 5", "10"));
+                class_Database db = new class_Database(Ui.Db);
+                db.iExecuteNonQuery("UPDATE [problems] SET [max_score] = 50 WHERE [name] = 'half';", 1);
+                db.iExecuteNonQuery("INSERT INTO [users] ([name], [folder]) VALUES ('Alice', 'alice'), ('Bob', 'bob');", 1);
+                string dir = ContestFolder();
+                Ui.Source(Path.Combine("contest", "alice", "half.cpp"), Ui.SumCpp);
+                Ui.Source(Path.Combine("contest", "bob", "sum.cpp"), Ui.SumCpp.Replace("a+b", "(a<3?a+b:0)"));
+                Ui.Call(main, "toolAddContest_Click");
+                DataGridView contests = Ui.Get<DataGridView>(main, "dataContests");
+                contests.Rows[0].Selected = true;
+                Ui.Get<FolderBrowserDialog>(main, "folderContest").SelectedPath = dir;
+                Ui.PickFile(null);
+                Ui.Call(main, "toolSelectFolder_Click");
+                Ui.Call(main, "toolTest_Click");
+                DataGridView grid = Ui.Get<DataGridView>(main, "dataSolutions");
+                for (int pass = 0; pass < 2; pass++)
+                {
+                    int half = grid.Columns["half"].Index;
+                    Assert.Equal("50", Row(grid, "Alice")[half]);
+                    Assert.Equal("150", Row(grid, "Alice").Last());
+                    Assert.Equal("50", Row(grid, "Bob")[grid.Columns["sum"].Index]);
+                    Assert.Equal("50", Row(grid, "Bob").Last());
+                    DataGridViewRow alice = grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells[0].Value.ToString() == "Alice");
+                    Assert.Equal(Color.FromArgb(200, 255, 200), alice.Cells[half].Style.BackColor);
+                    Assert.Equal(Color.FromArgb(200, 255, 200), alice.Cells[grid.Columns.Count - 1].Style.BackColor);
+                    contests.ClearSelection();
+                    contests.Rows[0].Selected = true;
+                }
+            }
+        }
+
         // Job 17: a cell's context menu tests another file for it and shows its protocol.
         [Fact]
         public void RetestOneContestCellAndShowItsProtocol()
