@@ -30,6 +30,11 @@ namespace Protest
             // The panels only hide when closed, so the Windows menu can bring them back.
             HideOnClose = type != "";
             FormClosing += DocumentForm_FormClosing;
+            // A file asks when the main window starts closing, while that window is still there.
+            if (type == "")
+            {
+                Program.MainForm.FormClosing += DocumentForm_FormClosing;
+            }
         }
 
         public string FilePath
@@ -75,7 +80,16 @@ namespace Protest
 
         private void DocumentForm_FormClosing(object sender, FormClosingEventArgs e)
         {
-            if (Tag.ToString() != "" || !Scintilla.Modified)
+            // Mono's Application.Exit closes the open forms one by one, the panels before the main
+            // window, and stops at the first that cancels; the main window is closed instead, so
+            // each changed file asks while nothing is closed yet. A closed file no longer asks.
+            if (e.CloseReason == CloseReason.ApplicationExitCall)
+            {
+                e.Cancel = true;
+                Program.MainForm.Close();
+                return;
+            }
+            if (IsDisposed || Tag.ToString() != "" || !Scintilla.Modified)
             {
                 return;
             }

@@ -68,6 +68,23 @@ namespace Protest.Tests
             }
         }
 
+        // Job 20: Exit with a changed document asks while the main form is shown; No closes all.
+        [Fact]
+        public void CodeStudioExitWithChanges()
+        {
+            using (formMain main = Ui.Start())
+            {
+                Ui.Call(main, "newToolStripMenuItem_Click");
+                Active(main).Scintilla.Text = "changed";
+                bool mainShown = false;
+                Ui.Answer("No", text => mainShown = main.Visible);
+                Ui.Call(main, "exitToolStripMenuItem_Click");
+                Assert.True(mainShown);
+                Assert.True(main.IsDisposed);
+                Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f.Visible);
+            }
+        }
+
         // Job 21: the Edit menu works on the active document's text.
         [Fact]
         public void CodeStudioEditing()
