@@ -43,7 +43,7 @@ namespace Protest
 
         // Номер новой вкладки
         int NewDocumentCount;
-        bool LineNumbers, Eol, WordWrap;
+        public bool LineNumbers, Eol, WordWrap;
 
         private delegate void AddText(DocumentForm Text, String text);
         /// <summary>

@@ -538,6 +538,7 @@ namespace Protest
 		private void wordWrapToolStripMenuItem_Click(object sender, EventArgs e)
 		{
 			wordWrapToolStripMenuItem.Checked = !wordWrapToolStripMenuItem.Checked;
+			CodeStudio.WordWrap = wordWrapToolStripMenuItem.Checked;
 			// Every item in dockPanel1.Contents must be a DocumentForm, or the foreach cast
 			// throws. The wrap mode is applied to all open documents, not only the active one.
 			foreach (DocumentForm document in dockPanel1.Contents) {

@@ -12,6 +12,7 @@ namespace Protest
         private void endOfLineToolStripMenuItem_Click(object sender, EventArgs e)
         {
             endOfLineToolStripMenuItem.Checked = !endOfLineToolStripMenuItem.Checked;
+            CodeStudio.Eol = endOfLineToolStripMenuItem.Checked;
 
             // Every content of dockPanel1 must be a DocumentForm, or the cast throws.
             foreach (IDockContent documentTemp in dockPanel1.Contents)
@@ -165,6 +166,7 @@ namespace Protest
         {
             // The choice is stored in the settings before the margins are updated.
             Protest.SettingsCodeStudio.Default.LineNumbers = (sender as ToolStripMenuItem).Checked;
+            CodeStudio.LineNumbers = (sender as ToolStripMenuItem).Checked;
             foreach (IDockContent documentTemp in dockPanel1.Contents)
             {
                 DocumentForm document = (DocumentForm)documentTemp;

@@ -183,6 +183,22 @@ namespace Protest.Tests
             }
         }
 
+        // Job 22: a new document follows the View menu's line numbers and word wrap.
+        [Fact]
+        public void CodeStudioNewDocumentFollowsView()
+        {
+            using (formMain main = Ui.Start())
+            {
+                ToolStripMenuItem lineNumbers = Ui.Get<ToolStripMenuItem>(main, "lineNumbersToolStripMenuItem");
+                lineNumbers.Checked = false;
+                Ui.Call(main, "wordWrapToolStripMenuItem_Click");
+                Ui.Call(main, "newToolStripMenuItem_Click");
+                Assert.Equal(0, Active(main).Scintilla.Margins.Margin0.Width);
+                Assert.Equal(LineWrappingMode.Word, Active(main).Scintilla.LineWrapping.Mode);
+                lineNumbers.Checked = true;
+            }
+        }
+
         static bool Started(System.Diagnostics.Process process, System.Diagnostics.Process first)
         {
             try { return process != first && process.Id > 0; }
