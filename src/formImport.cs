@@ -41,6 +41,9 @@ namespace Protest
 
             toolProgressBar.Value = 0;
             toolProgressBar.Step = 1;
+            // Mono sizes a tool strip text box by its text, so the empty search box had no width;
+            // the designer's width of 100 is kept as its least.
+            toolSearchStr.TextBox.MinimumSize = new Size( 100, 0 );
 
             // After each sort, every row's Tag becomes its current index; the next sort uses it to
             // break ties, so equal keys keep their previous relative order.

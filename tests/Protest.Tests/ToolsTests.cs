@@ -11,10 +11,8 @@ namespace Protest.Tests
     [Collection("Program")]
     public class ToolsTests
     {
-        // Job 11: the problems of another installation's folder are listed and the ticked ones
-        // imported with their files and tags.
-        [Fact]
-        public void ImportProblemsFromAnotherInstallation()
+        // Another installation's folder with problems sum and max, max tagged math.
+        static string OtherInstallation()
         {
             string other = Path.Combine(Path.GetTempPath(), "protest-tests", "other");
             using (formMain main = Ui.Start())
@@ -27,6 +25,15 @@ namespace Protest.Tests
             Directory.CreateDirectory(other);
             File.Copy(Ui.Db, Path.Combine(other, "protest.sqlite"));
             Directory.Move(Path.Combine(Ui.Root, "ProblemSet"), Path.Combine(other, "ProblemSet"));
+            return other;
+        }
+
+        // Job 11: the problems of another installation's folder are listed and the ticked ones
+        // imported with their files and tags.
+        [Fact]
+        public void ImportProblemsFromAnotherInstallation()
+        {
+            string other = OtherInstallation();
             using (formMain main = Ui.Start())
             {
                 Ui.OnDialog<formImport>(f =>
@@ -45,6 +52,36 @@ namespace Protest.Tests
                 Assert.Equal("math", Ui.Query("SELECT [caption] FROM [topics] WHERE [id] IN (SELECT [topic_id] FROM [tags]);").Single()["caption"]);
                 Assert.True(File.Exists(Path.Combine(Ui.Root, "ProblemSet", "max", "tests", "001.a")));
                 Assert.Equal(1, Ui.Get<DataGridView>(main, "dataProblems").Rows.Count);
+            }
+        }
+
+        // Job 11: the search box shows with the designer's width, and typing in it filters the
+        // found problems, by case too with Use register on.
+        [Fact]
+        public void SearchProblemsToImport()
+        {
+            string other = OtherInstallation();
+            using (formMain main = Ui.Start())
+            {
+                int width = 0;
+                string[] found = null, byCase = null;
+                Ui.OnDialog<formImport>(f =>
+                {
+                    f.GetType().GetField("folder", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(f, other);
+                    Ui.Call(f, "toolRefresh_Click");
+                    DataGridView list = Ui.Get<DataGridView>(f, "dataProblems");
+                    ToolStripTextBox search = Ui.Get<ToolStripTextBox>(f, "toolSearchStr");
+                    width = search.Width;
+                    search.Text = "A";
+                    found = list.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells["Caption"].Value).ToArray();
+                    Ui.Get<ToolStripButton>(f, "toolRegister").PerformClick();
+                    byCase = list.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells["Caption"].Value).ToArray();
+                    f.Close();
+                });
+                Ui.Call(main, "toolImport_Click");
+                Assert.Equal(100, width);
+                Assert.Equal(new[] { "max" }, found);
+                Assert.Empty(byCase);
             }
         }
 
