@@ -120,6 +120,25 @@ namespace Protest.Tests
             }
         }
 
+        // Job 12: in Russian every button of the compilers' tool strip is on the strip and
+        // inside the form.
+        [Fact]
+        public void CompilerButtonsFitInRussian()
+        {
+            using (formMain main = Ui.Start("russian"))
+            {
+                string[] shown = null;
+                Ui.OnDialog<formCompilers>(f =>
+                {
+                    ToolStrip strip = Ui.Get<ToolStrip>(f, "toolStripTools");
+                    shown = strip.Items.Cast<ToolStripItem>().Where(i => i.Placement == ToolStripItemPlacement.Main && strip.Left + i.Bounds.Right <= f.ClientSize.Width).Select(i => i.Name).ToArray();
+                    f.Close();
+                });
+                Ui.Call(main, "toolCompilers_Click");
+                Assert.Equal(new[] { "toolStripButtonAdd", "toolStripButtonEdit", "toolStripButtonDelete" }, shown);
+            }
+        }
+
         // Job 13: a user is added, renamed with a folder, shown on the Statistics tab, and deleted.
         [Fact]
         public void ManageUsers()
