@@ -311,10 +311,20 @@ namespace Protest
 			// Source files open with their associated program. For an .exe only the folder is
 			// opened, so the binary is never started from here.
 			if (extention != ".exe") {
-				Process.Start(path + id + extention);
+				openWithDesktop(path + id + extention);
 				return;
 			}
-			Process.Start(path);
+			openWithDesktop(path);
+		}
+
+		// Hands a file or folder to the desktop's program for it: the shell on Windows, and
+		// xdg-open with a '/' path under Mono, whose Process.Start of a file fails.
+		private static void openWithDesktop(string path)
+		{
+			if (Environment.OSVersion.Platform == PlatformID.Unix)
+				Process.Start("xdg-open", "\"" + path.Replace('\\', '/') + "\"");
+			else
+				Process.Start(path);
 		}
 
 		private void loadFileToolStripMenuItem_Click(object sender, EventArgs e)

@@ -753,11 +753,11 @@ namespace Protest
                 {
                     // A source file is opened with its associated program. For an .exe, only the
                     // folder is opened, so the stored program is not started.
-                    System.Diagnostics.Process.Start(pathadd + id + ext);
+                    openWithDesktop(pathadd + id + ext);
                 }
                 else
                 {
-                    System.Diagnostics.Process.Start(pathadd);
+                    openWithDesktop(pathadd);
                 }
             }
             else

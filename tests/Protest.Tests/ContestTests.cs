@@ -159,6 +159,30 @@ namespace Protest.Tests
             }
         }
 
+        // Job 9 and job 17: the Submit cell and Show solution hand the stored source to xdg-open.
+        [Fact]
+        public void OpenStoredSourcesWithXdgOpen()
+        {
+            string log = Ui.Source(Path.Combine("bin", "opened.txt"), "");
+            string bin = Path.GetDirectoryName(log), path = Environment.GetEnvironmentVariable("PATH");
+            File.WriteAllText(Path.Combine(bin, "xdg-open"), "#!/bin/sh\necho \"$1\" >> " + log + "\n");
+            System.Diagnostics.Process.Start("chmod", "+x " + Path.Combine(bin, "xdg-open")).WaitForExit();
+            Environment.SetEnvironmentVariable("PATH", bin + ":" + path);
+            using (formMain main = TestedContest())
+            {
+                string id = Ui.TestSolution(main, Ui.Source("sum.cpp", Ui.SumCpp));
+                Ui.Call(main, "dataSubmissions_CellMouseDoubleClick", null, Ui.Cell(Ui.Get<DataGridView>(main, "dataSubmissions").Columns["Submit"].Index, 0));
+                Assert.True(Ui.Wait(() => File.ReadAllLines(log).Length == 1));
+                DataGridView grid = Ui.Get<DataGridView>(main, "dataSolutions");
+                grid.CurrentCell = grid.Rows[0].Cells[1];
+                Ui.Call(main, "showSolutionToolStripMenuItem_Click");
+                Assert.True(Ui.Wait(() => File.ReadAllLines(log).Length == 2));
+                string cell = grid.CurrentCell.Tag.ToString().PadLeft(8, '0');
+                Assert.Equal(new[] { Path.Combine(Ui.Root, "Submits", id, id + ".cpp"), Path.Combine(Ui.Root, "Submits", cell, cell + ".cpp") }, File.ReadAllLines(log));
+            }
+            Environment.SetEnvironmentVariable("PATH", path);
+        }
+
         // Job 18: the export writes <caption>.xlsx with the title, the headers and the grid; a
         // caption that can't be a file name is refused.
         [Fact]
