@@ -562,11 +562,11 @@ namespace Protest
             // Mono saves a setting that was read but never assigned as an empty value, so each
             // loaded value is assigned to itself first.
             foreach (System.Configuration.ApplicationSettingsBase group in new System.Configuration.ApplicationSettingsBase[] { Settings.Default, SettingsCodeStudio.Default, SettingsFormAddProblems.Default })
+            {
                 foreach (System.Configuration.SettingsPropertyValue value in group.PropertyValues)
                     value.PropertyValue = value.PropertyValue;
-            Settings.Default.Save();
-            SettingsCodeStudio.Default.Save();
-            SettingsFormAddProblems.Default.Save();
+                group.Save();
+            }
         }
 
         private void comboShow_SelectedIndexChanged(object sender, EventArgs e)
