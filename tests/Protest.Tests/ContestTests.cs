@@ -32,17 +32,23 @@ namespace Protest.Tests
             formMain main = Ui.Start();
             Ui.AddGpp();
             Ui.AddProblems(main, true, Ui.ProblemFolder("sum", "1 2", "3", "5 5", "10"));
+            RunContest(main, ContestFolder());
+            return main;
+        }
+
+        // Users Alice and Bob, and contest Round 1 over that folder, tested.
+        static void RunContest(formMain main, string dir)
+        {
             class_Database db = new class_Database(Ui.Db);
             db.iExecuteNonQuery("INSERT INTO [users] ([name], [folder]) VALUES ('Alice', 'alice'), ('Bob', 'bob');", 1);
             Ui.Call(main, "toolAddContest_Click");
             DataGridView contests = Ui.Get<DataGridView>(main, "dataContests");
             contests.Rows[0].Cells["Contest_caption"].Value = "Round 1";
             contests.Rows[0].Selected = true;
-            Ui.Get<FolderBrowserDialog>(main, "folderContest").SelectedPath = ContestFolder();
+            Ui.Get<FolderBrowserDialog>(main, "folderContest").SelectedPath = dir;
             Ui.PickFile(null);
             Ui.Call(main, "toolSelectFolder_Click");
             Ui.Call(main, "toolTest_Click");
-            return main;
         }
 
         // The cells of a participant's row.
@@ -104,19 +110,12 @@ namespace Protest.Tests
             {
                 Ui.AddGpp();
                 Ui.AddProblems(main, true, Ui.ProblemFolder("sum", "1 2", "3", "5 5", "10"), Ui.ProblemFolder("half", "1 2", "3", "5 5", "10"));
-                class_Database db = new class_Database(Ui.Db);
-                db.iExecuteNonQuery("UPDATE [problems] SET [max_score] = 50 WHERE [name] = 'half';", 1);
-                db.iExecuteNonQuery("INSERT INTO [users] ([name], [folder]) VALUES ('Alice', 'alice'), ('Bob', 'bob');", 1);
+                new class_Database(Ui.Db).iExecuteNonQuery("UPDATE [problems] SET [max_score] = 50 WHERE [name] = 'half';", 1);
                 string dir = ContestFolder();
                 Ui.Source(Path.Combine("contest", "alice", "half.cpp"), Ui.SumCpp);
                 Ui.Source(Path.Combine("contest", "bob", "sum.cpp"), Ui.SumCpp.Replace("a+b", "(a<3?a+b:0)"));
-                Ui.Call(main, "toolAddContest_Click");
+                RunContest(main, dir);
                 DataGridView contests = Ui.Get<DataGridView>(main, "dataContests");
-                contests.Rows[0].Selected = true;
-                Ui.Get<FolderBrowserDialog>(main, "folderContest").SelectedPath = dir;
-                Ui.PickFile(null);
-                Ui.Call(main, "toolSelectFolder_Click");
-                Ui.Call(main, "toolTest_Click");
                 DataGridView grid = Ui.Get<DataGridView>(main, "dataSolutions");
                 for (int pass = 0; pass < 2; pass++)
                 {
