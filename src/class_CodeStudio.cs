@@ -101,7 +101,7 @@ namespace Protest
 
         public string getLanguage(string path)
         {
-            string extention = Path.GetExtension(path);
+            string extention = Path.GetExtension(path).ToLower();
             // C and C++ files also use the "cs" highlighting, which SetLanguage maps to C-style
             // smart indentation.
             if (extention == ".cs" || extention == ".cpp" || extention == ".c")
@@ -326,8 +326,9 @@ namespace Protest
             process.StandardInput.Close();
 
             // Standard output is read to the end before waiting, so a program writing a lot cannot
-            // block on a full pipe. Standard error is redirected but never read, so a program that
-            // fills that pipe blocks until it is killed.
+            // block on a full pipe. Standard error is read in the background and dropped, so that
+            // pipe cannot fill either.
+            process.BeginErrorReadLine();
             string output = process.StandardOutput.ReadToEnd();
             process.WaitForExit();
 
@@ -338,10 +339,9 @@ namespace Protest
             
             try
             {
-                // This runs on the worker thread rather than through BeginInvoke, so the touch on
-                // the controls is wrapped in try and any exception is ignored.
-                bKill.Visible = false;
-                iKill.Enabled = false;
+                // The controls are changed on the UI thread, like the panels above.
+                Info.BeginInvoke(DelegateSetVisible, bKill, false);
+                Info.BeginInvoke(DelegateSetEnable, iKill, false);
             }
             catch { }
         }
@@ -515,10 +515,13 @@ namespace Protest
             comp.StartInfo = info;
             comp.Start();
 
-            // Only standard error is read and returned as the error text; standard output is
-            // redirected but never read, and a nonzero compiler exit code is not checked.
+            // Only standard error is returned as the error text; standard output is read in the
+            // background and dropped, so its pipe cannot fill. A nonzero compiler exit code is not
+            // checked.
+            comp.BeginOutputReadLine();
             errors = comp.StandardError.ReadToEnd();
             comp.WaitForExit();
+            comp.Dispose();
             return 0;
         }
     }

@@ -168,7 +168,7 @@ namespace Protest
                     data = mydb.drExecute(query);
 
                     // An .exe is accepted even when no compiler extension is registered for it.
-                    if (data.Length == 0 && file.Extension != ".exe")
+                    if (data.Length == 0 && !file.Extension.Equals(".exe", StringComparison.OrdinalIgnoreCase))
                     {
                         continue;
                     }
@@ -222,14 +222,14 @@ namespace Protest
                     query = "SELECT * FROM [compilers_extentions] WHERE [extention] = '" + file.Extension.Replace("'", "''") + "';";
                     data = mydb.drExecute(query);
 
-                    if (data.Length == 0 && file.Extension != ".exe")
+                    if (data.Length == 0 && !file.Extension.Equals(".exe", StringComparison.OrdinalIgnoreCase))
                     {
                         continue;
                     }
 
                     // An .exe always takes the cell. Among other files for the same problem, the
                     // first one found is kept.
-                    if (dataSolutions.Rows[last_row].Cells[problem_name].Tag.ToString() != ""  && file.Extension != ".exe")
+                    if (dataSolutions.Rows[last_row].Cells[problem_name].Tag.ToString() != ""  && !file.Extension.Equals(".exe", StringComparison.OrdinalIgnoreCase))
                     {
                         continue;
                     }
@@ -523,9 +523,12 @@ namespace Protest
                 ref old_submission,
                 null);
 
-            // On error the cell's Tag and the Total are left unchanged.
+            // On error the cell's Tag is left unchanged, and the old score, whose submission is
+            // deleted above, leaves the Total.
             if (old_submission == "")
             {
+                Set_Score(row, dataSolutions.Columns.Count - 1,
+                    Convert.ToInt32(dataSolutions.Rows[row].Cells[dataSolutions.Columns.Count - 1].Value.ToString()) - old_score1, sum_max_score);
                 dataSolutions.Rows[row].Cells[col].Value = settings.translateString("Error");
                 return;
             }

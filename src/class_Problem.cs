@@ -184,12 +184,15 @@ namespace Protest{
         }
         /// <summary>
         /// Counts tests from 1 upward until the first number missing either its input or its output
-        /// file, so a gap stops the count even if later tests exist.
+        /// file, so a gap stops the count even if later tests exist. Two patterns without brackets
+        /// name the same two files for every number, so they give one test.
         /// </summary>
         public void Update_Tests_Count(){
             int i = 1;
             for (; File.Exists(this.path + this.tests_path + Get_Pattern(i, this.input_pattern)) &&
-                   File.Exists(this.path + this.tests_path + Get_Pattern(i, this.output_pattern)); i++) {}
+                   File.Exists(this.path + this.tests_path + Get_Pattern(i, this.output_pattern)); i++) {
+                if (!this.input_pattern.Contains("[") && !this.output_pattern.Contains("[")) { i++; break; }
+            }
             this.tests_count = i - 1;
         }
 

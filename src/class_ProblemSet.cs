@@ -153,11 +153,14 @@ namespace Protest {
 			dataSubmissions.SortCompare += new DataGridViewSortCompareEventHandler(
 				delegate(Object o, DataGridViewSortCompareEventArgs e) {
 					// Date cells are parsed with Convert.ToDateTime under the current culture.
-					// Other columns are compared as integers.
+					// Protocol cells hold text and are compared as strings. Other columns are
+					// compared as integers.
 					if(dataSubmissions.Columns[e.Column.Index].Name == "Date") {
 						DateTime date1 = Convert.ToDateTime(e.CellValue1.ToString());
 						DateTime date2 = Convert.ToDateTime(e.CellValue2.ToString());
 						e.SortResult = DateTime.Compare(date1, date2);
+					} else if(dataSubmissions.Columns[e.Column.Index].Name == "Protocol") {
+						e.SortResult = String.Compare(e.CellValue1.ToString(), e.CellValue2.ToString());
 					} else {
 						int x = Convert.ToInt32(e.CellValue1), y = Convert.ToInt32(e.CellValue2);
 						e.SortResult = x == y ? 0 : x < y ? -1 : 1;
@@ -397,9 +400,9 @@ namespace Protest {
 			string filename = Path.Combine(directory, "statement.rtf");
 
 			try {
-				// A missing or unreadable statement file is ignored.
+				// A missing or unreadable statement file leaves the box empty.
 				richStatement.LoadFile(filename);
-			} catch { }
+			} catch { richStatement.Clear(); }
 
 			panelTags2.Controls.Clear();
 			for (int i = 0; i < newProblem.Get_N(); i++) {

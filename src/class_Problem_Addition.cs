@@ -94,8 +94,9 @@ namespace Protest
 
 			}
 
-			// One failed copy stops the loop, so the tests after it are not copied while
-			// test_count still holds the full number.
+			// One failed copy stops the loop, so the tests after it are not copied; copied counts
+			// the tests that are on disk, and test_count is set to it below.
+			int copied = 0;
 			try
 			{
 				// Tests are numbered from 1; Get_Pattern builds the source name and
@@ -105,6 +106,7 @@ namespace Protest
 				{
 					File.Copy(problem.Get_Path() + problem.Get_Tests_Path() + problem.Get_Pattern(i, problem.Get_Input_Pattern()), _PATH + "\\tests\\" + problem.Get_True_Pattern(i, true), true);
 					File.Copy(problem.Get_Path() + problem.Get_Tests_Path() + problem.Get_Pattern(i, problem.Get_Output_Pattern()), _PATH + "\\tests\\" + problem.Get_True_Pattern(i, false), true);
+					copied = i;
 				}
 			}
 			catch
@@ -130,6 +132,11 @@ namespace Protest
 			catch
 			{
 
+			}
+			// The row counts only the tests that were copied.
+			if (copied < problem.Get_Tests_Count())
+			{
+				mydb.iExecuteNonQuery("UPDATE [problems] SET [test_count] = ? WHERE [id] = ?;", 1, copied, id);
 			}
 
 			//загрузка тегов(если нестандартная, то проверка на дублирование)
@@ -531,9 +538,9 @@ namespace Protest
 			{
 				if (pattern[i] == ']')
 				{
-					// Reaching ']' while "empty" is false means no '[' was opened, so the pattern
-					// fails here.
-					res &= empty;
+					// Reaching ']' while "empty" is false means no '[' was opened, and reaching it
+					// right after '[' means the pair holds no digit, so the pattern fails here.
+					res &= empty && pattern[i - 1] != '[';
 					empty = false;
 				}
 				else
@@ -723,6 +730,13 @@ namespace Protest
 				textBoxTestPattern.Text = x.Get_Input_Pattern();
 				textBoxAnsPattern.Text = x.Get_Output_Pattern();
 
+				// The old tags are disposed with their fonts, since Clear only removes them.
+				for (int i = panelTags.Controls.Count - 1; i >= 0; i--)
+				{
+					Control tag = panelTags.Controls[i];
+					tag.Dispose();
+					tag.Font.Dispose();
+				}
 				panelTags.Controls.Clear();//панель очищается
 				for (int i = 0; i < x.Get_N(); i++)
 				{
@@ -1138,6 +1152,11 @@ namespace Protest
 
 		public bool Bad_Folder(String folder)
 		{
+			// "." and ".." name the ProblemSet folder itself and the program's folder.
+			if (folder == "." || folder == "..")
+			{
+				return true;
+			}
 			for (int i = 0; i < folder.Length; i++)
 			{
 				switch (folder[i])

@@ -392,6 +392,9 @@ namespace Protest
         /// </summary>
         public bool Bad_Folder(string folder)
         {
+            // "." and ".." name the ProblemSet folder itself and the program's folder.
+            if (folder == "." || folder == "..")
+                return true;
             for (int i = 0; i < folder.Length; i++)
             {
                 switch (folder[i])
@@ -558,7 +561,7 @@ namespace Protest
 
             // The name check (f) also counts toward the result, so an empty, clashing or badly
             // formed name makes the problem incorrect.
-            if (f && isCaption && isStatement && isChecker && isInputFile && isOutputFile && isMemoryLimit && isTimeLimit)
+            if (f && isCaption && isStatement && isChecker && isInputFile && isOutputFile && isMemoryLimit && isTimeLimit && isMaxScore)
                 return isChecker;
             else
                 return false;
@@ -631,12 +634,11 @@ namespace Protest
             // Load statement
             try
             {
-                // A missing or unreadable statement.rtf is ignored, and the box keeps its previous
-                // contents.
+                // A missing or unreadable statement.rtf leaves the box empty.
                 richStatement.LoadFile(Path.Combine(Application.StartupPath, "ProblemSet", problem.Get_Name(), "statement.rtf"));
             }
             catch
-            { }
+            { richStatement.Clear(); }
 
             panelTags.Controls.Clear();
             for (int i = 0; i < problem.Get_N(); i++)

@@ -221,6 +221,9 @@ namespace Protest
                 return Test_Res;
             }
 
+            // An .exe left in run by an earlier judging would pass for this build, so it goes
+            // before the copy.
+            System.IO.File.Delete(System.Windows.Forms.Application.StartupPath + "\\run\\" + solution.name + ".exe");
             try
             {
                 System.IO.File.Copy(solution.dir + solution.name + solution.extention, System.Windows.Forms.Application.StartupPath + "\\run\\" + solution.name + solution.extention, true);
@@ -318,7 +321,8 @@ namespace Protest
                     {
                         // These readings fail once the process exits between the HasExited check
                         // and the read, so the catch below ignores that race. The last values read
-                        // before exit are what get reported.
+                        // before exit are what get reported. Refresh drops the cached readings.
+                        process.Refresh();
                         mem_proc = process.PagedMemorySize64;
                         proc_time = process.TotalProcessorTime.TotalMilliseconds;
                         end_time = DateTime.Now;
@@ -356,6 +360,7 @@ namespace Protest
                     Test_Res[i].verdict = 5;
                     flag = true;
                 }
+                process.Dispose();
                 if (!flag && Test_Res[i].time > problem.Get_Time_Limit())
                 {
                     Test_Res[i].verdict = 4;
@@ -400,6 +405,7 @@ namespace Protest
                     // the codes Get_Verdict understands: 0 OK, 1 WA, 2 PE. Any other code makes
                     // verdict_string empty.
                     Test_Res[i].verdict = ProcessChecker.ExitCode;
+                    ProcessChecker.Dispose();
                 }
 
                 System.IO.File.Delete(System.Windows.Forms.Application.StartupPath + "\\run\\" + problem.Get_Input_File());

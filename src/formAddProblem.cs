@@ -208,7 +208,7 @@ namespace Protest
                         // its folder in the GetDirectories result, keeping tree order in step with
                         // the listing.
                         e.Node.Nodes.Insert(kol_other - 1, dir, st_other, 0);                        
-                        e.Node.Nodes[e.Node.Nodes.Count - 1].Tag = -1;
+                        e.Node.Nodes[kol_other - 1].Tag = -1;
                     }
                 }
             }

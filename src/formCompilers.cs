@@ -78,7 +78,8 @@ namespace Protest {
 		}
 		/// <summary>
 		/// Returns false when the extension is linked to a compiler whose caption differs from the
-		/// name being edited. An extension can therefore belong to only one compiler.
+		/// name being edited and from the selected compiler, which is the one being renamed. An
+		/// extension can therefore belong to only one compiler.
 		/// </summary>
 		public bool checkTag(object sender) {
 			string query = "SELECT * FROM [compilers_extentions] WHERE [extention] = '" + sqlEscape((sender as TextBox).Text) + "';";
@@ -87,7 +88,7 @@ namespace Protest {
 			foreach(DataRow row in data) {
 				query		= "SELECT * FROM [compilers] WHERE [id] = " + row["compiler_id"].ToString().Trim() + ";";
 				DataRow[] d	= mydb.drExecute(query);
-				if(d[0]["caption"].ToString().Trim() != textBoxName.Text) {
+				if(d[0]["caption"].ToString().Trim() != textBoxName.Text && !d[0]["caption"].ToString().Trim().Equals(listBoxCompilers.SelectedItem)) {
 					return false;
 				}
 			}
@@ -314,11 +315,9 @@ namespace Protest {
 			textBoxParameters.BackColor	= (parameters ? Color.White : RED);
 		}
 		private void buttonPath_Click(object sender, EventArgs e) {
-			openFileDialog.ShowDialog();
-
-			// Cancelling the dialog leaves FileName unset or unchanged, so only an existing file
-			// updates the path.
-			if(File.Exists(openFileDialog.FileName)) {
+			// Cancelling the dialog leaves FileName unset or unchanged, so only a file chosen with
+			// OK that exists updates the path.
+			if(openFileDialog.ShowDialog() == DialogResult.OK && File.Exists(openFileDialog.FileName)) {
 				compiler_path	= openFileDialog.FileName;
 
 				index	= 0;

@@ -280,8 +280,9 @@ namespace Protest
             string sourceDir = Path.Combine( sourceBase, problem.Get_Name() );
             string destDir = Path.Combine( destBase, problem.Get_Name() );
             // Refuses a problem name that would resolve outside either ProblemSet folder, such as
-            // one containing "..".
-            if ( !IsInsideFolder( sourceBase, sourceDir ) || !IsInsideFolder( destBase, destDir ) ) {
+            // one containing "..", and a problem whose folder is missing, before anything is
+            // written.
+            if ( !IsInsideFolder( sourceBase, sourceDir ) || !IsInsideFolder( destBase, destDir ) || !Directory.Exists( sourceDir ) ) {
                 return;
             }
 

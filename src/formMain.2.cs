@@ -37,10 +37,11 @@ namespace Protest
 
 		private void toolDeleteSubmissions_Click(object sender, EventArgs e)
 		{
+			if (dataProblems.SelectedRows.Count == 0)
+				return;
 			formMessage frm = new formMessage("YesNo", settings);
 			if (frm.ShowDialog("Protest", "Are you sure?") == DialogResult.Yes) {
-				// This needs at least one selected problem row, because its id picks the
-				// submissions to delete.
+				// The selected problem row's id picks the submissions to delete.
 				ProblemSet.Delete_Submissions(Convert.ToInt32(dataProblems.SelectedRows[0].Cells["id"].Value.ToString()), false);
 				frm = new formMessage("Ok", settings);
 				frm.ShowDialog("Protest", "Submissions were deleted");
@@ -128,9 +129,8 @@ namespace Protest
 		private void toolSelectFolder_Click(object sender, EventArgs e)
 		{
 			if (dataContests.SelectedRows.Count == 0) return;
-			folderContest.ShowDialog();
-			// An empty path means no folder was chosen, and nothing is loaded.
-			if (folderContest.SelectedPath != "")
+			// A cancelled dialog or an empty path means no folder was chosen, and nothing is loaded.
+			if (folderContest.ShowDialog() == DialogResult.OK && folderContest.SelectedPath != "")
 				ContestSet.Load_Contests_From_Folder(folderContest.SelectedPath);
 		}
 
@@ -175,9 +175,9 @@ namespace Protest
 		private void toolExport_Click(object sender, EventArgs e)
 		{
 			if (dataContests.SelectedRows.Count == 0 || dataSolutions.Rows.Count == 0) return;
-			folderExport.ShowDialog();
-			// An empty path means no folder was chosen, and nothing is exported.
-			if (folderExport.SelectedPath == "");
+			// A cancelled dialog or an empty path means no folder was chosen, and nothing is
+			// exported.
+			if (folderExport.ShowDialog() != DialogResult.OK || folderExport.SelectedPath == "");
 			else {
 				string path = "";
 				string caption;

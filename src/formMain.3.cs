@@ -198,6 +198,7 @@ namespace Protest
         {
             formSettings settingsForm = new formSettings(settings, this);
             settingsForm.ShowDialog();
+            settingsForm.Dispose();
         }
 
         private void checkFromCodeStudio_CheckedChanged(object sender, EventArgs e)

@@ -27,6 +27,8 @@ namespace Protest
         private class_Problem_Edition problem_edit;
         private class_ContestSet ContestSet;
         private class_Settings settings;
+        // The DontShowUI value found at start, which formMain_FormClosing puts back.
+        private object dontShowUI;
 
         private int _zoomLevel;
 
@@ -242,10 +244,12 @@ namespace Protest
 
             // While DontShowUI is 1, Windows Error Reporting shows no crash dialog, so a tested
             // solution that crashes does not leave a dialog waiting for the user. It is set back
-            // to 0 in formMain_FormClosing, so the two places must stay paired.
+            // to the value found here in formMain_FormClosing, so the two places must stay paired.
             RegistryKey key = Registry.CurrentUser.OpenSubKey(@"Software\Microsoft\Windows\Windows Error Reporting", true);
 
+            dontShowUI = key.GetValue("DontShowUI", 0);
             key.SetValue("DontShowUI", 1);
+            key.Close();
 
             Color_h = Color.FromArgb(220, 240, 255);
 
@@ -469,9 +473,7 @@ namespace Protest
 
         private void buttonLoadSolution_Click(object sender, EventArgs e)
         {
-            openFileDialog1.ShowDialog();
-
-            if (openFileDialog1.CheckFileExists == true)
+            if (openFileDialog1.ShowDialog() == DialogResult.OK && openFileDialog1.CheckFileExists == true)
             {
                 // Only the file name is shown. The full path is kept in Tag, and the test run
                 // reads it from there.
@@ -490,7 +492,7 @@ namespace Protest
             bool fromCodeStudio = checkFromCodeStudio.Checked;
 
             // Если граббед не выбран
-            if (((fromCodeStudio == false) && (textBoxSolutionName.Tag.ToString() == "")) || ((fromCodeStudio == true) && (comboBoxFiles.SelectedIndex == -1)))
+            if (((fromCodeStudio == false) && (Convert.ToString(textBoxSolutionName.Tag) == "")) || ((fromCodeStudio == true) && (comboBoxFiles.SelectedIndex == -1)))
             {
                 return;
             }
@@ -557,7 +559,8 @@ namespace Protest
             // Restores the Windows Error Reporting value that the constructor set to 1 at startup.
             RegistryKey key = Registry.CurrentUser.OpenSubKey(@"Software\Microsoft\Windows\Windows Error Reporting", true);
 
-            key.SetValue("DontShowUI", 0);
+            key.SetValue("DontShowUI", dontShowUI);
+            key.Close();
 
             // Mono saves a setting that was read but never assigned as an empty value, so each
             // loaded value is assigned to itself first.

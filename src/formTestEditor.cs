@@ -201,15 +201,13 @@ namespace Protest
 
         private void loadFileToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            this.openFileDialog.ShowDialog();
-            if (File.Exists(this.openFileDialog.FileName))
+            if (this.openFileDialog.ShowDialog() == DialogResult.OK && File.Exists(this.openFileDialog.FileName))
                 this.richInput.LoadFile(this.openFileDialog.FileName, RichTextBoxStreamType.PlainText);
         }
 
         private void loadFileToolStripMenuItem2_Click(object sender, EventArgs e)
         {
-            this.openFileDialog.ShowDialog();
-            if (File.Exists(this.openFileDialog.FileName))
+            if (this.openFileDialog.ShowDialog() == DialogResult.OK && File.Exists(this.openFileDialog.FileName))
                 this.richCorrect.LoadFile(this.openFileDialog.FileName, RichTextBoxStreamType.PlainText);
         }
     }

@@ -206,7 +206,8 @@ namespace Protest.Tests
         }
 
         // Job 23: Compile and Run put the program's output in STDOUT and its exit code in INFO,
-        // Abort stops a running program, and the panels come back from the Windows menu.
+        // also when the program or the compiler writes a lot to its other stream, Abort stops a
+        // running program, and the panels come back from the Windows menu.
         [Fact]
         public void CodeStudioBuildAndRun()
         {
@@ -215,7 +216,7 @@ namespace Protest.Tests
             {
                 Ui.AddGpp();
                 class_CodeStudio studio = Ui.Get<class_CodeStudio>(main, "CodeStudio");
-                File.WriteAllText(Path.Combine(dir, "echo.cpp"), "#include <iostream>\nint main(){int a,b;std::cin>>a>>b;std::cout<<a*b<<std::endl;return 3;}\n");
+                File.WriteAllText(Path.Combine(dir, "echo.cpp"), "#include <iostream>\nint main(){int a,b;std::cin>>a>>b;for(int i=0;i<100000;i++)std::cerr<<\"warning\\n\";std::cout<<a*b<<std::endl;return 3;}\n");
                 studio.OpenFile(Path.Combine(dir, "echo.cpp"));
                 studio.Input.Scintilla.Text = "6 7";
                 Ui.Call(main, "runToolStripMenuItem_Click");
@@ -236,6 +237,14 @@ namespace Protest.Tests
                 Active(main).Scintilla.Text = "int main( {";
                 Ui.Call(main, "compileToolStripMenuItem_Click");
                 Assert.Contains("error", studio.Info.Scintilla.Text);
+                // A compiler that writes 300 KB to its output before g++ runs; timeout ends it
+                // after 10 s.
+                File.WriteAllText(Path.Combine(dir, "noisy.sh"), "i=0; while [ $i -lt 30000 ]; do echo warning $i; i=$((i+1)); done\nexec g++ \"$@\"\n");
+                new class_Database(Ui.Db).iExecuteNonQuery("INSERT INTO [compilers] ([caption], [path], [parameters]) VALUES ('noisy', '/usr/bin/timeout', ?); INSERT INTO [compilers_extentions] VALUES (2, '.cc');", 1, "10 /bin/sh " + Path.Combine(dir, "noisy.sh") + " $file -o $name");
+                File.WriteAllText(Path.Combine(dir, "noisy.cc"), "int main(){}");
+                studio.OpenFile(Path.Combine(dir, "noisy.cc"));
+                Ui.Call(main, "compileToolStripMenuItem_Click");
+                Assert.Contains("Compilation is completed", studio.Info.Scintilla.Text);
                 studio.Output.Close();
                 Assert.Null(studio.Output.Parent.Parent);
                 Ui.Call(main, "stdoutToolStripMenuItem_Click");

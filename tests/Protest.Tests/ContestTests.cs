@@ -46,7 +46,7 @@ namespace Protest.Tests
             contests.Rows[0].Cells["Contest_caption"].Value = "Round 1";
             contests.Rows[0].Selected = true;
             Ui.Get<FolderBrowserDialog>(main, "folderContest").SelectedPath = dir;
-            Ui.PickFile(null);
+            Ui.PickFile(dir);
             Ui.Call(main, "toolSelectFolder_Click");
             Ui.Call(main, "toolTest_Click");
         }
@@ -147,6 +147,15 @@ namespace Protest.Tests
                 Ui.PickFile(Ui.Source("fixed.cpp", Ui.SumCpp));
                 Ui.Call(main, "testSolutionToolStripMenuItem_Click");
                 Assert.Equal(new[] { "Bob", "100", "100" }, Row(grid, "Bob"));
+                // A re-test that fails takes the old score out of the Total; a later one puts
+                // the new score in once.
+                Ui.PickFile(Ui.Source("noextension", Ui.SumCpp));
+                Ui.Answer("Ok");
+                Ui.Call(main, "testSolutionToolStripMenuItem_Click");
+                Assert.Equal(new[] { "Bob", "Error", "0" }, Row(grid, "Bob"));
+                Ui.PickFile(Ui.Source("fixed.cpp", Ui.SumCpp));
+                Ui.Call(main, "testSolutionToolStripMenuItem_Click");
+                Assert.Equal(new[] { "Bob", "100", "100" }, Row(grid, "Bob"));
                 string verdicts = null;
                 Ui.OnDialog<formFullProtocol>(f =>
                 {
@@ -193,7 +202,7 @@ namespace Protest.Tests
                 Directory.CreateDirectory(folder);
                 File.Delete(Path.Combine(folder, "Round 1.xlsx"));
                 Ui.Get<FolderBrowserDialog>(main, "folderExport").SelectedPath = folder;
-                Ui.PickFile(null);
+                Ui.PickFile(folder);
                 Ui.Call(main, "toolExport_Click");
                 using (SpreadsheetDocument book = SpreadsheetDocument.Open(Path.Combine(folder, "Round 1.xlsx"), false))
                 {
@@ -204,7 +213,7 @@ namespace Protest.Tests
                 }
                 Ui.Get<DataGridView>(main, "dataContests").Rows[0].Cells["Contest_caption"].Value = "a/b";
                 string message = null;
-                Ui.PickFile(null);
+                Ui.PickFile(folder);
                 Ui.Answer("Ok", text => message = text);
                 Ui.Call(main, "toolExport_Click");
                 Assert.Equal("Incorrect contest title", message);

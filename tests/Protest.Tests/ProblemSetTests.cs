@@ -40,6 +40,33 @@ namespace Protest.Tests
                 Assert.True(File.Exists(Path.Combine(Ui.Root, "ProblemSet", "sum", "tests", "002.a")));
                 Assert.True(File.Exists(Path.Combine(Ui.Root, "ProblemSet", "sum", "checker.cpp")));
                 Assert.Equal(1, Ui.Get<DataGridView>(main, "dataProblems").Rows.Count);
+                // A test file that goes missing after the folder was ticked ends the copy, and
+                // the stored count is that of the tests copied. Patterns naming one file each
+                // give one test.
+                string gap = Ui.ProblemFolder("gap", "1 2", "3", "5 5", "10", "2 2", "4");
+                string single = Ui.ProblemFolder("single");
+                File.WriteAllText(Path.Combine(single, "tests", "input.txt"), "1 2");
+                File.WriteAllText(Path.Combine(single, "tests", "output.txt"), "3");
+                Ui.OnDialog<formAddProblem>(f =>
+                {
+                    f.checkBoxStandart.Checked = true;
+                    foreach (string dir in new[] { gap, single })
+                    {
+                        TreeNode node = f.treeView1.Nodes.Add(dir, Path.GetFileName(dir), 0);
+                        node.Tag = -1;
+                        node.Checked = true;
+                    }
+                    File.Delete(Path.Combine(gap, "tests", "002.a"));
+                    DataGridView list = Ui.Get<DataGridView>(f, "problemsList");
+                    list.Rows.Cast<DataGridViewRow>().Last().Selected = true;
+                    f.textBoxTestPattern2.Text = "input.txt";
+                    f.textBoxAnsPattern2.Text = "output.txt";
+                    f.buttonAddProblems.PerformClick();
+                    f.Close();
+                });
+                Ui.Call(main, "toolAdd_Click");
+                Assert.Equal(new object[] { 1L, 1L }, Ui.Query("SELECT [test_count] FROM [problems] WHERE [name] IN ('gap', 'single');").Select(r => r["test_count"]));
+                Assert.Equal("1 2", File.ReadAllText(Path.Combine(Ui.Root, "ProblemSet", "single", "tests", "001")));
             }
         }
 
@@ -72,7 +99,8 @@ namespace Protest.Tests
         }
 
         // Job 8: a loaded solution is compiled, run on each test and judged by the standard
-        // checker; the submission, its protocol and the solved percent are stored.
+        // checker; the submission, its protocol and the solved percent are stored. A cancelled
+        // load keeps the solution box as it was.
         [Fact]
         public void TestSolutionStoresSubmissionAndProtocol()
         {
@@ -82,8 +110,17 @@ namespace Protest.Tests
                 Ui.AddProblems(main, true, Ui.ProblemFolder("sum", "1 2", "3", "5 5", "10"));
                 string solution = Ui.Source("sum.cpp", Ui.SumCpp);
                 TextBox name = Ui.Get<TextBox>(main, "textBoxSolutionName");
-                name.Text = "sum.cpp";
-                name.Tag = solution;
+                Ui.PickFile(solution);
+                Ui.Call(main, "buttonLoadSolution_Click");
+                Assert.Equal("sum.cpp", name.Text);
+                DataGridView list = Ui.Get<DataGridView>(main, "dataProblems");
+                list.ClearSelection();
+                list.Rows[0].Selected = true;
+                Ui.PickFile(null);
+                Ui.Call(main, "buttonLoadSolution_Click");
+                Assert.Equal("", name.Text);
+                Ui.PickFile(solution);
+                Ui.Call(main, "buttonLoadSolution_Click");
                 string protocol = null;
                 Ui.OnDialog<formFullProtocol>(f => { protocol = File.ReadAllText(Path.Combine(Ui.Root, "Submits", "00000001", "protocol.txt")); f.Close(); });
                 Ui.Call(main, "buttonTestSolution_Click");
@@ -95,7 +132,8 @@ namespace Protest.Tests
         }
 
         // Job 8, its rules: a wrong answer is judged WA by the checker, a source that does not
-        // compile is CE on every test, and the score counts the passed tests only.
+        // compile is CE on every test, even beside an .exe of its name left in the run folder,
+        // and the score counts the passed tests only.
         [Fact]
         public void WrongAndUncompilableSolutionsScoreZero()
         {
@@ -107,6 +145,8 @@ namespace Protest.Tests
                 string[] protocol = File.ReadAllLines(Path.Combine(Ui.Root, "Submits", id, "protocol.txt"));
                 Assert.StartsWith("WA ", protocol[1]);
                 Assert.StartsWith("WA ", protocol[2]);
+                Directory.CreateDirectory(Path.Combine(Ui.Root, "run"));
+                File.Copy("/bin/true", Path.Combine(Ui.Root, "run", "broken.exe"));
                 id = Ui.TestSolution(main, Ui.Source("broken.cpp", "int main( {"));
                 protocol = File.ReadAllLines(Path.Combine(Ui.Root, "Submits", id, "protocol.txt"));
                 Assert.Equal("0", protocol[0].Split(' ')[0]);
@@ -154,8 +194,9 @@ namespace Protest.Tests
             }
         }
 
-        // Job 4 and job 9: selecting a problem shows its fields, statement and submissions; the
-        // Protocol cell of a submission opens its protocol with each test's output.
+        // Job 4 and job 9: selecting a problem shows its fields, statement and submissions, which
+        // sort by any column; the Protocol cell of a submission opens its protocol with each
+        // test's output.
         [Fact]
         public void ViewProblemAndOpenStoredProtocol()
         {
@@ -173,6 +214,9 @@ namespace Protest.Tests
                 DataGridView submissions = Ui.Get<DataGridView>(main, "dataSubmissions");
                 Assert.Equal("00000001", submissions.Rows[0].Cells["Submit"].Value);
                 Assert.Equal("Available", submissions.Rows[0].Cells["Protocol"].Value);
+                Ui.TestSolution(main, Ui.Source("sum.cpp", Ui.SumCpp));
+                foreach (DataGridViewColumn column in submissions.Columns)
+                    submissions.Sort(column, System.ComponentModel.ListSortDirection.Ascending);
                 int tests = 0;
                 string output = null;
                 Ui.OnDialog<formFullProtocol>(f =>
@@ -190,7 +234,8 @@ namespace Protest.Tests
         }
 
         // Job 5: Edit, then Save stores the fields and the difficulty in English, keeps the
-        // checker; Cancel puts the stored values back.
+        // checker, and refuses an empty max score or the name "."; Cancel puts the stored values
+        // back, and an empty statement when its file is missing.
         [Fact]
         public void EditProblemSaveAndCancel()
         {
@@ -204,6 +249,15 @@ namespace Protest.Tests
                 ToolStripComboBox difficulty = Ui.Get<ToolStripComboBox>(main, "toolComboBoxDifficulty");
                 difficulty.SelectedIndex = 3;
                 Assert.Equal("Сложная", difficulty.Text);
+                TextBox maxScore = Ui.Get<TextBox>(main, "textBoxMaxScore"), name = Ui.Get<TextBox>(main, "textBoxName");
+                maxScore.Text = "";
+                Ui.Call(main, "buttonSave_Click");
+                Assert.False(caption.ReadOnly);
+                maxScore.Text = "100";
+                name.Text = ".";
+                Ui.Call(main, "buttonSave_Click");
+                Assert.False(caption.ReadOnly);
+                name.Text = "sum";
                 Ui.Call(main, "buttonSave_Click");
                 DataRow problem = Ui.Query("SELECT * FROM [problems];").Single();
                 Assert.Equal("Sum of two", problem["caption"]);
@@ -215,11 +269,18 @@ namespace Protest.Tests
                 Ui.Call(main, "buttonCancel_Click");
                 Assert.Equal("Sum of two", caption.Text);
                 Assert.Equal("Sum of two", Ui.Query("SELECT [caption] FROM [problems];").Single()["caption"]);
+                File.Delete(Path.Combine(Ui.Root, "ProblemSet", "sum", "statement.rtf"));
+                Ui.Call(main, "toolEdit_Click");
+                RichTextBox statement = Ui.Get<RichTextBox>(main, "richStatement");
+                statement.Text = "Draft";
+                Ui.Call(main, "buttonCancel_Click");
+                Assert.Equal("", statement.Text);
             }
         }
 
-        // Job 6: the test editor adds a test, saves the edited input and answer, deletes a ticked
-        // test renumbering the rest, and stores the count.
+        // Job 6: the test editor adds a test, loads an input from a file, keeps the edits when the
+        // load is cancelled, saves the edited input and answer, deletes a ticked test renumbering
+        // the rest, and stores the count.
         [Fact]
         public void EditProblemTests()
         {
@@ -232,7 +293,12 @@ namespace Protest.Tests
                     ListView list = Ui.Get<ListView>(f, "listViewTest");
                     Ui.Call(f, "toolAdd_Click");
                     list.Items[2].Selected = true;
+                    Ui.PickFile(Ui.Source("input.txt", "1 1"));
+                    Ui.Call(f, "loadFileToolStripMenuItem_Click");
+                    Assert.Equal("1 1", Ui.Get<RichTextBox>(f, "richInput").Text.Trim());
                     Ui.Get<RichTextBox>(f, "richInput").Text = "7 8";
+                    Ui.PickFile(null);
+                    Ui.Call(f, "loadFileToolStripMenuItem_Click");
                     Ui.Get<RichTextBox>(f, "richCorrect").Text = "15";
                     list.Items[2].Selected = false;
                     list.Items[0].Checked = true;
@@ -303,7 +369,8 @@ namespace Protest.Tests
             }
         }
 
-        // Job 10: a problem's submissions lose their stored files and show as not available.
+        // Job 10: a problem's submissions lose their stored files and show as not available;
+        // with no problem selected there is nothing to delete.
         [Fact]
         public void DeleteProblemSubmissions()
         {
@@ -312,7 +379,13 @@ namespace Protest.Tests
                 Ui.AddGpp();
                 Ui.AddProblems(main, true, Ui.ProblemFolder("sum", "1 2", "3"));
                 string id = Ui.TestSolution(main, Ui.Source("sum.cpp", Ui.SumCpp));
+                DataGridView list = Ui.Get<DataGridView>(main, "dataProblems");
+                list.ClearSelection();
                 Ui.Answer("Yes");
+                Ui.Call(main, "toolDeleteSubmissions_Click");
+                Assert.True(Directory.Exists(Path.Combine(Ui.Root, "Submits", id)));
+                list.Rows[0].Selected = true;
+                // The Yes queued above answers this question.
                 Ui.OnDialog<formMessage>(f => Ui.Answer("Ok"));
                 Ui.Call(main, "toolDeleteSubmissions_Click");
                 Assert.False(Directory.Exists(Path.Combine(Ui.Root, "Submits", id)));

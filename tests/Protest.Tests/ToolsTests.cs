@@ -29,11 +29,12 @@ namespace Protest.Tests
         }
 
         // Job 11: the problems of another installation's folder are listed and the ticked ones
-        // imported with their files and tags.
+        // imported with their files and tags; one whose folder is missing is left out.
         [Fact]
         public void ImportProblemsFromAnotherInstallation()
         {
             string other = OtherInstallation();
+            Directory.Delete(Path.Combine(other, "ProblemSet", "sum"), true);
             using (formMain main = Ui.Start())
             {
                 Ui.OnDialog<formImport>(f =>
@@ -42,9 +43,11 @@ namespace Protest.Tests
                     Ui.Call(f, "toolRefresh_Click");
                     DataGridView list = Ui.Get<DataGridView>(f, "dataProblems");
                     Assert.Equal(2, list.Rows.Count);
-                    list.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["Caption"].Value == "max").Cells[0].Value = true;
+                    foreach (DataGridViewRow row in list.Rows)
+                        row.Cells[0].Value = true;
                     Ui.Call(f, "toolAdd_Click");
-                    Assert.Equal(1, list.Rows.Count);
+                    Assert.Equal("sum", list.Rows.Cast<DataGridViewRow>().Single().Cells["Caption"].Value);
+                    Assert.True(f.Enabled);
                     f.Close();
                 });
                 Ui.Call(main, "toolImport_Click");
@@ -85,12 +88,14 @@ namespace Protest.Tests
             }
         }
 
-        // Job 12: a compiler is added with its path, parameters and extensions, and deleted.
+        // Job 12: a compiler is added with its path, parameters and extensions, another is renamed
+        // keeping its extension and path when the path dialog is cancelled, and one is deleted.
         [Fact]
         public void ManageCompilers()
         {
             using (formMain main = Ui.Start())
             {
+                new class_Database(Ui.Db).iExecuteNonQuery("INSERT INTO [compilers] ([caption], [path], [parameters]) VALUES ('cc', '/usr/bin/gcc', '$file -o $name'); INSERT INTO [compilers_extentions] VALUES (1, '.c');", 1);
                 Ui.OnDialog<formCompilers>(f =>
                 {
                     Ui.Get<TextBox>(f, "textBoxName").Text = "g++";
@@ -100,11 +105,20 @@ namespace Protest.Tests
                     FlowLayoutPanel tags = Ui.Get<FlowLayoutPanel>(f, "panelTags");
                     tags.Controls[0].Text = ".cpp";
                     Ui.Call(f, "toolStripButtonAdd_Click");
-                    Assert.Equal(new object[] { "g++" }, Ui.Get<ListBox>(f, "listBoxCompilers").Items.Cast<object>());
+                    ListBox list = Ui.Get<ListBox>(f, "listBoxCompilers");
+                    Assert.Equal(new object[] { "cc", "g++" }, list.Items.Cast<object>());
+                    list.SelectedIndex = 0;
+                    Ui.Get<TextBox>(f, "textBoxName").Text = "gcc";
+                    Ui.PickFile(null);
+                    Ui.Call(f, "buttonPath_Click");
+                    Ui.Call(f, "toolStripButtonEdit_Click");
                     f.Close();
                 });
                 Ui.Call(main, "toolCompilers_Click");
-                DataRow compiler = Ui.Query("SELECT * FROM [compilers];").Single();
+                DataRow gcc = Ui.Query("SELECT * FROM [compilers] WHERE [caption] = 'gcc';").Single();
+                Assert.Equal("/usr/bin/gcc", gcc["path"]);
+                Assert.Equal(".c", Ui.Query("SELECT [extention] FROM [compilers_extentions] WHERE [compiler_id] = ?;", gcc["id"]).Single()["extention"]);
+                DataRow compiler = Ui.Query("SELECT * FROM [compilers] WHERE [caption] = 'g++';").Single();
                 Assert.Equal("/usr/bin/g++", compiler["path"]);
                 Assert.Equal("$file -o $name", compiler["parameters"]);
                 Assert.Equal(".cpp", Ui.Query("SELECT [extention] FROM [compilers_extentions] WHERE [compiler_id] = ?;", compiler["id"]).Single()["extention"]);
@@ -116,7 +130,7 @@ namespace Protest.Tests
                     f.Close();
                 });
                 Ui.Call(main, "toolCompilers_Click");
-                Assert.Empty(Ui.Query("SELECT * FROM [compilers];"));
+                Assert.Equal("gcc", Ui.Query("SELECT [caption] FROM [compilers];").Single()["caption"]);
             }
         }
 

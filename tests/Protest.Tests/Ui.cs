@@ -192,7 +192,7 @@ namespace Protest.Tests
         }
 
         // Answers the next file dialog (Mono's own form) with that file, or cancels it when null;
-        // a folder dialog cancelled keeps the SelectedPath it was given.
+        // a folder dialog keeps the SelectedPath it was given, and OK takes it.
         public static void PickFile(string path)
         {
             OnDialog<Form>(f =>
@@ -201,7 +201,7 @@ namespace Protest.Tests
                     if (control is ComboBox && ((ComboBox)control).DropDownStyle != ComboBoxStyle.DropDownList && !(control.GetType().Name == "DirComboBox"))
                         control.Text = path ?? "";
                 foreach (Control control in f.Controls)
-                    if (control is Button && (path == null ? control.Text == "Cancel" : control.Text == "Open" || control.Text == "Save"))
+                    if (control is Button && (path == null ? control.Text == "Cancel" : control.Text == "Open" || control.Text == "Save" || control.Text == "OK"))
                         ((Button)control).PerformClick();
             }, "DialogForm");
         }
