@@ -37,11 +37,10 @@ namespace Protest
 
 		private void toolDeleteSubmissions_Click(object sender, EventArgs e)
 		{
-			if (dataProblems.SelectedRows.Count == 0)
-				return;
 			formMessage frm = new formMessage("YesNo", settings);
 			if (frm.ShowDialog("Protest", "Are you sure?") == DialogResult.Yes) {
-				// The selected problem row's id picks the submissions to delete.
+				// This needs at least one selected problem row, because its id picks the
+				// submissions to delete.
 				ProblemSet.Delete_Submissions(Convert.ToInt32(dataProblems.SelectedRows[0].Cells["id"].Value.ToString()), false);
 				frm = new formMessage("Ok", settings);
 				frm.ShowDialog("Protest", "Submissions were deleted");

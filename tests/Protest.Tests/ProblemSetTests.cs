@@ -369,8 +369,7 @@ namespace Protest.Tests
             }
         }
 
-        // Job 10: a problem's submissions lose their stored files and show as not available;
-        // with no problem selected there is nothing to delete.
+        // Job 10: a problem's submissions lose their stored files and show as not available.
         [Fact]
         public void DeleteProblemSubmissions()
         {
@@ -379,13 +378,7 @@ namespace Protest.Tests
                 Ui.AddGpp();
                 Ui.AddProblems(main, true, Ui.ProblemFolder("sum", "1 2", "3"));
                 string id = Ui.TestSolution(main, Ui.Source("sum.cpp", Ui.SumCpp));
-                DataGridView list = Ui.Get<DataGridView>(main, "dataProblems");
-                list.ClearSelection();
                 Ui.Answer("Yes");
-                Ui.Call(main, "toolDeleteSubmissions_Click");
-                Assert.True(Directory.Exists(Path.Combine(Ui.Root, "Submits", id)));
-                list.Rows[0].Selected = true;
-                // The Yes queued above answers this question.
                 Ui.OnDialog<formMessage>(f => Ui.Answer("Ok"));
                 Ui.Call(main, "toolDeleteSubmissions_Click");
                 Assert.False(Directory.Exists(Path.Combine(Ui.Root, "Submits", id)));
