@@ -88,7 +88,8 @@ namespace Protest {
 			foreach(DataRow row in data) {
 				query		= "SELECT * FROM [compilers] WHERE [id] = " + row["compiler_id"].ToString().Trim() + ";";
 				DataRow[] d	= mydb.drExecute(query);
-				if(d[0]["caption"].ToString().Trim() != textBoxName.Text && !d[0]["caption"].ToString().Trim().Equals(listBoxCompilers.SelectedItem)) {
+				string owner	= d[0]["caption"].ToString().Trim();
+				if(owner != textBoxName.Text && !owner.Equals(listBoxCompilers.SelectedItem)) {
 					return false;
 				}
 			}
