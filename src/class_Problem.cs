@@ -160,7 +160,7 @@ namespace Protest{
                 if (pattern[i] == '['){
                     int number = 0;
                     for (i++; i < pattern.Length && pattern[i] != ']'; i++){
-                        number = number * 10 + (int)(pattern[i] - '0');
+                        number = number * 10 + (pattern[i] - '0');
                     }
                     for (int k = 1; k <= number - p_str.Length; k++)
                         ret += '0';

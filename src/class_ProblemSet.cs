@@ -47,7 +47,7 @@ namespace Protest {
 			textBox.MinimumSize = new Size(30, 18);
 			// Tag holds an id. -1 marks a chip that double-click cannot remove and that stays
 			// white. Others are orange.
-			textBox.Tag = (object)index;
+			textBox.Tag = index;
 			if (index != -1) {
 				textBox.BackColor = ORANGE;
 			}
@@ -76,7 +76,7 @@ namespace Protest {
             textBox.TextAlign = HorizontalAlignment.Center;
             textBox.MaxLength = 10;
             textBox.MinimumSize = new Size(30, 18);
-            textBox.Tag = (object)index;
+            textBox.Tag = index;
             if (index != -1) {
                 textBox.BackColor = ORANGE;
             }

@@ -339,10 +339,10 @@ namespace Protest
                 }
                 process.WaitForExit();
 
-                Test_Res[i].time = Math.Round((double)proc_time, 0);
+                Test_Res[i].time = Math.Round(proc_time, 0);
                 // Memory is paged size in bytes divided by 10^6, so 52,428,800 bytes reports as
                 // 52.43. The memory limit is compared against this decimal-megabyte figure.
-                Test_Res[i].memory = Math.Round((double)mem_proc / 1000000, 2);
+                Test_Res[i].memory = Math.Round(mem_proc / 1000000, 2);
 
                 // The same test as in the loop is repeated so a killed run always reads as over
                 // the limit. Example: with a 1000 ms limit, time becomes 1001 and gives verdict 4

@@ -193,8 +193,8 @@ namespace Protest
 
 				Microsoft.Office.Interop.Excel.Application app = new Microsoft.Office.Interop.Excel.Application();
 				Microsoft.Office.Interop.Excel.Workbook workBook = app.Workbooks.Add(Type.Missing);
-				dynamic workSheet = (dynamic)workBook.Sheets[1];
-				app.Cells.HorizontalAlignment = (dynamic)Microsoft.Office.Interop.Excel.Constants.xlCenter;
+				dynamic workSheet = workBook.Sheets[1];
+				app.Cells.HorizontalAlignment = Microsoft.Office.Interop.Excel.Constants.xlCenter;
 				// Each pass widens the merge from A1. The last pass spans the full column count,
 				// which gives the title one merged cell across the table.
 				for (int i = 1; i < dataSolutions.Columns.Count; i++) {
@@ -218,25 +218,25 @@ namespace Protest
 					workSheet.Columns.ColumnWidth = 20;
 					workSheet.Rows.Font.Name = "Trebuchet MS";
 
-					dynamic temp = (dynamic)workSheet.Rows[1];
+					dynamic temp = workSheet.Rows[1];
 					temp.Font.Size = 14;
 					temp.Font.Bold = true;
 
-					temp = (dynamic)workSheet.Rows[2];
+					temp = workSheet.Rows[2];
 					temp.Font.Size = 12;
 					temp.Font.Bold = true;
 
-					dynamic cel = (dynamic)workSheet.Cells[1, dataSolutions.Columns.Count];
+					dynamic cel = workSheet.Cells[1, dataSolutions.Columns.Count];
 					cel.Borders.LineStyle = Microsoft.Office.Interop.Excel.XlLineStyle.xlContinuous;
 
 					for (int i = 0; i < dataSolutions.Columns.Count; i++) {
-						cel = (dynamic)workSheet.Cells[2, i + 1];
+						cel = workSheet.Cells[2, i + 1];
 						cel.Borders.LineStyle = Microsoft.Office.Interop.Excel.XlLineStyle.xlContinuous;
 					}
 
 					for (int i = 0; i < dataSolutions.Rows.Count; i++) {
 						for (int j = 0; j < dataSolutions.Columns.Count; j++) {
-							cel = (dynamic)workSheet.Cells[i + 3, j + 1];
+							cel = workSheet.Cells[i + 3, j + 1];
 							cel.Borders.LineStyle = Microsoft.Office.Interop.Excel.XlLineStyle.xlContinuous;
 							// Excel expects an OLE colour, so the grid cell's background is
 							// converted before being copied.
@@ -356,20 +356,18 @@ namespace Protest
 
 		private void closeToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			// Casting to object compares references directly, bypassing any == operator defined on
-			// the document type.
-			if ((object)CodeStudio.ActiveDocument != null) {
+			if (CodeStudio.ActiveDocument != null) {
 				CodeStudio.ActiveDocument.Close();
 			}
 		}
 
 		private void saveToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			if ((object)CodeStudio.ActiveDocument == null) return;
+			if (CodeStudio.ActiveDocument == null) return;
 			// Only documents with an empty Tag are saved. Others are left untouched by Save, Save
 			// As and Save All.
 			if (CodeStudio.ActiveDocument.Tag.ToString() != "") return;
-			if ((object)CodeStudio.ActiveDocument != null) {
+			if (CodeStudio.ActiveDocument != null) {
 				CodeStudio.ActiveDocument.Save();
 				CodeStudio.updateLanguage();
 			}
@@ -377,9 +375,9 @@ namespace Protest
 
 		private void saveAsToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			if ((object)CodeStudio.ActiveDocument == null) return;
+			if (CodeStudio.ActiveDocument == null) return;
 			if (CodeStudio.ActiveDocument.Tag.ToString() != "") return;
-			if ((object)CodeStudio.ActiveDocument != null) {
+			if (CodeStudio.ActiveDocument != null) {
 				CodeStudio.ActiveDocument.SaveAs();
 				CodeStudio.updateLanguage();
 			}
@@ -397,81 +395,81 @@ namespace Protest
 
 		private void printToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			if ((object)CodeStudio.ActiveDocument != null) {
+			if (CodeStudio.ActiveDocument != null) {
 				CodeStudio.ActiveDocument.Scintilla.Printing.Print();
 			}
 		}
 
 		private void printPreviewToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			if ((object)CodeStudio.ActiveDocument != null) {
+			if (CodeStudio.ActiveDocument != null) {
 				CodeStudio.ActiveDocument.Scintilla.Printing.PrintPreview();
 			}
 		}
 
 		private void undoToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			if ((object)CodeStudio.ActiveDocument != null) {
+			if (CodeStudio.ActiveDocument != null) {
 				CodeStudio.ActiveDocument.Scintilla.UndoRedo.Undo();
 			}
 		}
 
 		private void redoToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			if ((object)CodeStudio.ActiveDocument != null) {
+			if (CodeStudio.ActiveDocument != null) {
 				CodeStudio.ActiveDocument.Scintilla.UndoRedo.Redo();
 			}
 		}
 
 		private void cutToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			if ((object)CodeStudio.ActiveDocument != null) {
+			if (CodeStudio.ActiveDocument != null) {
 				CodeStudio.ActiveDocument.Scintilla.Clipboard.Cut();
 			}
 		}
 
 		private void copyToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			if ((object)CodeStudio.ActiveDocument != null) {
+			if (CodeStudio.ActiveDocument != null) {
 				CodeStudio.ActiveDocument.Scintilla.Clipboard.Copy();
 			}
 		}
 
 		private void pasteToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			if ((object)CodeStudio.ActiveDocument != null) {
+			if (CodeStudio.ActiveDocument != null) {
 				CodeStudio.ActiveDocument.Scintilla.Clipboard.Paste();
 			}
 		}
 
 		private void selectAllToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			if ((object)CodeStudio.ActiveDocument != null) {
+			if (CodeStudio.ActiveDocument != null) {
 				CodeStudio.ActiveDocument.Scintilla.Selection.SelectAll();
 			}
 		}
 
 		private void findToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			if ((object)CodeStudio.ActiveDocument == null) return;
+			if (CodeStudio.ActiveDocument == null) return;
 			CodeStudio.ActiveDocument.Scintilla.FindReplace.ShowFind();
 		}
 
 		private void replaceToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			if ((object)CodeStudio.ActiveDocument == null) return;
+			if (CodeStudio.ActiveDocument == null) return;
 			CodeStudio.ActiveDocument.Scintilla.FindReplace.ShowReplace();
 		}
 
 		private void goToToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			if ((object)CodeStudio.ActiveDocument == null) return;
+			if (CodeStudio.ActiveDocument == null) return;
 			CodeStudio.ActiveDocument.Scintilla.GoTo.ShowGoToDialog();
 		}
 
 		private void toggleBookmarkToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			if ((object)CodeStudio.ActiveDocument == null) return;
+			if (CodeStudio.ActiveDocument == null) return;
 			if (CodeStudio.ActiveDocument.Tag.ToString() != "") return;
 			Line currentLine = CodeStudio.ActiveDocument.Scintilla.Lines.Current;
 			// A mask of 0 means the line carries no marker at all. Any other marker on the line
@@ -486,61 +484,61 @@ namespace Protest
 
 		private void previosBookmarkToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			if ((object)CodeStudio.ActiveDocument == null) return;
+			if (CodeStudio.ActiveDocument == null) return;
 			if (CodeStudio.ActiveDocument.Tag.ToString() != "") return;
 			// The argument is a marker mask, not a marker number: mask 1 selects marker 0, the one
 			// the bookmark toggle adds. A null result means there is no bookmark in that
 			// direction, and the caret stays put.
 			Line previousLine = CodeStudio.ActiveDocument.Scintilla.Lines.Current.FindPreviousMarker(1);
-			if ((object)previousLine != null) {
+			if (previousLine != null) {
 				previousLine.Goto();
 			}
 		}
 
 		private void nextBookmarkToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			if ((object)CodeStudio.ActiveDocument == null) return;
+			if (CodeStudio.ActiveDocument == null) return;
 			if (CodeStudio.ActiveDocument.Tag.ToString() != "") return;
 			Line nextLine = CodeStudio.ActiveDocument.Scintilla.Lines.Current.FindNextMarker(1);
-			if ((object)nextLine != null) {
+			if (nextLine != null) {
 				nextLine.Goto();
 			}
 		}
 
 		private void clearBookmarsToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			if ((object)CodeStudio.ActiveDocument == null) return;
+			if (CodeStudio.ActiveDocument == null) return;
 			if (CodeStudio.ActiveDocument.Tag.ToString() != "") return;
 			CodeStudio.ActiveDocument.Scintilla.Markers.DeleteAll(0);
 		}
 
 		private void makeUpperCaseToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			if ((object)CodeStudio.ActiveDocument == null) return;
+			if (CodeStudio.ActiveDocument == null) return;
 			CodeStudio.ActiveDocument.Scintilla.Commands.Execute(BindableCommand.UpperCase);
 		}
 
 		private void makeLowerCaseToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			if ((object)CodeStudio.ActiveDocument == null) return;
+			if (CodeStudio.ActiveDocument == null) return;
 			CodeStudio.ActiveDocument.Scintilla.Commands.Execute(BindableCommand.LowerCase);
 		}
 
 		private void commentStreamToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			if ((object)CodeStudio.ActiveDocument == null) return;
+			if (CodeStudio.ActiveDocument == null) return;
 			CodeStudio.ActiveDocument.Scintilla.Commands.Execute(BindableCommand.StreamComment);
 		}
 
 		private void commentLineToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			if ((object)CodeStudio.ActiveDocument == null) return;
+			if (CodeStudio.ActiveDocument == null) return;
 			CodeStudio.ActiveDocument.Scintilla.Commands.Execute(BindableCommand.LineComment);
 		}
 
 		private void uncommentLineToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			if ((object)CodeStudio.ActiveDocument == null) return;
+			if (CodeStudio.ActiveDocument == null) return;
 			CodeStudio.ActiveDocument.Scintilla.Commands.Execute(BindableCommand.LineUncomment);
 		}
 

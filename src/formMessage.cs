@@ -90,7 +90,7 @@ namespace Protest
             if ( buttons == "YesNoCancel" ) {
                 // The form is widened by 30% first so three buttons fit; the gaps below are
                 // computed from the new client width.
-                Width = Convert.ToInt32( (float)Width * 1.3f );
+                Width = Convert.ToInt32( Width * 1.3f );
 
                 dButtons = ( ClientSize.Width - 3 * buttonWidth ) / 4;
                 y = ( ClientSize.Height - labelMessage.Height - buttonHeight ) / 2;
