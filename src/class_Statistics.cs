@@ -60,7 +60,7 @@ namespace Protest{
             // Reads the id back from the Tag that getUser stored, so cell 0 must keep carrying it.
             int user_id = Convert.ToInt32(dataUsers.SelectedRows[0].Cells[0].Tag);
             double Easy = 0, Medium = 0, Hard = 0;
-            int Other = 0, SolvedCount = 0;
+            int SolvedCount = 0;
             string Query = "";
             Query = "SELECT [score], [problem_id], [date] FROM [submissions] WHERE [user_id] = " + user_id.ToString() + ";";
             DataRow[] Submissions = mydb.drExecute(Query), Problem_raw;

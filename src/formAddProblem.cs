@@ -254,7 +254,6 @@ namespace Protest
             if (e.Node.Checked)
             {
                 int tests = 0;
-                tests = 0;
                 string name = e.Node.Text;
                 string title = e.Node.Text;
                 string statement = this.textBoxStatement.Text;
@@ -825,7 +824,6 @@ namespace Protest
             Problem_Addition.Set_Enable_For_Problem_Parameters(problemsList.SelectedRows.Count != 0, problemsList.SelectedRows.Count == 0);
             if (problemsList.SelectedRows.Count > 0)
             {
-                class_Problem current = Problem_Addition.Get_Problem(problemsList.SelectedRows[0].Index);
                 Problem_Addition.Show_Problem(problemsList.SelectedRows[0].Index, true);
             }            
         }

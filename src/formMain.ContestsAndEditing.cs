@@ -200,18 +200,15 @@ namespace Protest
 				for (int i = 1; i < dataSolutions.Columns.Count; i++) {
 					workSheet.Range[workSheet.Cells[1, 1], workSheet.Cells[1, i + 1]].Merge();
 				}
-				dynamic our = dataContests.SelectedRows[0].Cells["Contest_caption"].EditedFormattedValue.ToString();
-				app.Cells[1, 1] = our;
+				app.Cells[1, 1] = dataContests.SelectedRows[0].Cells["Contest_caption"].EditedFormattedValue.ToString();
 				// Sheet layout: row 1 holds the title, row 2 the column headers, and grid row i
 				// lands on sheet row i + 3.
 				for (int i = 0; i < dataSolutions.Columns.Count; i++) {
-					dynamic s = dataSolutions.Columns[i].HeaderText;
-					app.Cells[i + 1][2] = s;
+					app.Cells[i + 1][2] = dataSolutions.Columns[i].HeaderText;
 				}
 				for (int i = 0; i < dataSolutions.Rows.Count; i++) {
 					for (int j = 0; j < dataSolutions.Columns.Count; j++) {
-						dynamic s = dataSolutions.Rows[i].Cells[j].Value.ToString();
-						app.Cells[j + 1][i + 3] = s;
+						app.Cells[j + 1][i + 3] = dataSolutions.Rows[i].Cells[j].Value.ToString();
 					}
 				}
 				try {

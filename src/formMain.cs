@@ -239,7 +239,6 @@ namespace Protest
                                                       textBoxMaxScore, richStatement, flowLayoutTag2, toolComboBoxDifficulty, settings);
             Statistics = new class_Statistics(settings);
 
-            ScintillaNET.Scintilla GG = new ScintillaNET.Scintilla();
             CodeStudio = new class_CodeStudio(mydb, settings, toolKill, abortProcessToolStripMenuItem, dockPanel1);
 
             // While DontShowUI is 1, Windows Error Reporting shows no crash dialog, so a tested
