@@ -537,10 +537,9 @@ namespace Protest
         }
 
         /// <summary>
-        /// This handler is wired to textBoxTimeLimit2, the per-problem box, not to the default box.
         /// A value that is zero, negative or not a number is stored as 0.
         /// </summary>
-        private void textBoxTimeLimit_TextChanged(object sender, EventArgs e)
+        private void textBoxTimeLimit2_TextChanged(object sender, EventArgs e)
         {
             if (this.problemsList.SelectedRows.Count > 0)
             {
@@ -565,10 +564,9 @@ namespace Protest
         }
 
         /// <summary>
-        /// This handler is wired to textBoxMemoryLimit2. It follows the same rule as the time
-        /// limit, but uses Int64.
+        /// The same rule as the time limit, but with Int64.
         /// </summary>
-        private void textBoxMemoryLimit_TextChanged(object sender, EventArgs e)
+        private void textBoxMemoryLimit2_TextChanged(object sender, EventArgs e)
         {
             if (this.problemsList.SelectedRows.Count > 0)
             {
@@ -724,13 +722,13 @@ namespace Protest
             }
         }
 
-        private void textBoxTimeLimit_TextChanged_1(object sender, EventArgs e)
+        private void textBoxTimeLimit_TextChanged(object sender, EventArgs e)
         {
             SettingsFormAddProblems.Default.TimeLimit = (sender as TextBox).Text;
             Problem_Addition.Check_Standart_Parameters(textBoxInputFile, textBoxOutputFile, textBoxTimeLimit, textBoxMemoryLimit, textBoxTestPattern, textBoxAnsPattern, textBoxMaxScore, checkBoxStandart.Checked, comboBoxCheckers);
         }
 
-        private void textBoxMemoryLimit_TextChanged_1(object sender, EventArgs e)
+        private void textBoxMemoryLimit_TextChanged(object sender, EventArgs e)
         {
             SettingsFormAddProblems.Default.MemoryLimit = (sender as TextBox).Text;
             Problem_Addition.Check_Standart_Parameters(textBoxInputFile, textBoxOutputFile, textBoxTimeLimit, textBoxMemoryLimit, textBoxTestPattern, textBoxAnsPattern, textBoxMaxScore, checkBoxStandart.Checked, comboBoxCheckers);
@@ -1042,7 +1040,7 @@ namespace Protest
             this.textBoxMemoryLimit.Name = "textBoxMemoryLimit";
             this.textBoxMemoryLimit.Size = new System.Drawing.Size(121, 20);
             this.textBoxMemoryLimit.TabIndex = 5;
-            this.textBoxMemoryLimit.TextChanged += new System.EventHandler(this.textBoxMemoryLimit_TextChanged_1);
+            this.textBoxMemoryLimit.TextChanged += new System.EventHandler(this.textBoxMemoryLimit_TextChanged);
             // 
             // textBoxTimeLimit
             // 
@@ -1051,7 +1049,7 @@ namespace Protest
             this.textBoxTimeLimit.Name = "textBoxTimeLimit";
             this.textBoxTimeLimit.Size = new System.Drawing.Size(121, 20);
             this.textBoxTimeLimit.TabIndex = 4;
-            this.textBoxTimeLimit.TextChanged += new System.EventHandler(this.textBoxTimeLimit_TextChanged_1);
+            this.textBoxTimeLimit.TextChanged += new System.EventHandler(this.textBoxTimeLimit_TextChanged);
             // 
             // textBoxMaxScore
             // 
@@ -1342,7 +1340,7 @@ namespace Protest
             this.textBoxMemoryLimit2.Name = "textBoxMemoryLimit2";
             this.textBoxMemoryLimit2.Size = new System.Drawing.Size(121, 20);
             this.textBoxMemoryLimit2.TabIndex = 21;
-            this.textBoxMemoryLimit2.TextChanged += new System.EventHandler(this.textBoxMemoryLimit_TextChanged);
+            this.textBoxMemoryLimit2.TextChanged += new System.EventHandler(this.textBoxMemoryLimit2_TextChanged);
             this.textBoxMemoryLimit2.Leave += new System.EventHandler(this.textBoxMemoryLimit2_Leave);
             // 
             // textBoxTimeLimit2
@@ -1352,7 +1350,7 @@ namespace Protest
             this.textBoxTimeLimit2.Name = "textBoxTimeLimit2";
             this.textBoxTimeLimit2.Size = new System.Drawing.Size(121, 20);
             this.textBoxTimeLimit2.TabIndex = 20;
-            this.textBoxTimeLimit2.TextChanged += new System.EventHandler(this.textBoxTimeLimit_TextChanged);
+            this.textBoxTimeLimit2.TextChanged += new System.EventHandler(this.textBoxTimeLimit2_TextChanged);
             this.textBoxTimeLimit2.Leave += new System.EventHandler(this.textBoxTimeLimit2_Leave);
             // 
             // labelTestsCount
