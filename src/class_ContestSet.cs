@@ -88,12 +88,12 @@ namespace Protest
         }
 
         /// <summary>
-        /// Cells follow the contest list's column order: hide checkbox (unchecked), id, caption.
+        /// Cells follow the contest list's column order: tick box (unticked), id, caption.
         /// </summary>
         public void Add_Contest(string id, string caption)
         {
-            DataGridViewCheckBoxCell hidebox_cell = new DataGridViewCheckBoxCell();
-            hidebox_cell.Value = false;
+            DataGridViewCheckBoxCell checked_cell = new DataGridViewCheckBoxCell();
+            checked_cell.Value = false;
 
             DataGridViewTextBoxCell id_cell = new DataGridViewTextBoxCell();
             id_cell.Value = id;
@@ -102,7 +102,7 @@ namespace Protest
             name_cell.Value = caption;
 
             DataGridViewRow cur_row = new DataGridViewRow();
-            cur_row.Cells.AddRange(hidebox_cell, id_cell, name_cell);
+            cur_row.Cells.AddRange(checked_cell, id_cell, name_cell);
 
             dataContests.Rows.Add(cur_row);
         }

@@ -569,29 +569,29 @@ namespace Protest {
 
 			class_Problem problem = new class_Problem(mydb, id);
 
-            // solutionName holds the folder up to and including the last separator, and
-            // solutionExtension holds the file name. For example, "C:\src\a.cpp" gives "C:\src\",
+            // solutionDir holds the folder up to and including the last separator, and
+            // solutionName holds the file name. For example, "C:\src\a.cpp" gives "C:\src\",
             // base "a" and extension ".cpp".
-            string solutionName = solution_path.Substring(0, solution_path.LastIndexOfAny(new char[] { '\\', '/' }) + 1);
-            string solutionExtension = solution_path.Substring(solution_path.LastIndexOfAny(new char[] { '\\', '/' }) + 1);
+            string solutionDir = solution_path.Substring(0, solution_path.LastIndexOfAny(new char[] { '\\', '/' }) + 1);
+            string solutionName = solution_path.Substring(solution_path.LastIndexOfAny(new char[] { '\\', '/' }) + 1);
 
-			if (solutionExtension.LastIndexOf(".") == -1) {
+			if (solutionName.LastIndexOf(".") == -1) {
 				formMessage error = new formMessage("Ok", settings);
 				error.ShowDialog("Protest", "No suitable compiler");
 				return;
 			}
 
-            string extension = solutionExtension.Substring(solutionExtension.LastIndexOf("."));
-            solutionExtension = solutionExtension.Substring(0, solutionExtension.LastIndexOf("."));
+            string extension = solutionName.Substring(solutionName.LastIndexOf("."));
+            solutionName = solutionName.Substring(0, solutionName.LastIndexOf("."));
 
-			class_Solution solution = new class_Solution(id, solutionName, solutionExtension, extension);
+			class_Solution solution = new class_Solution(id, solutionDir, solutionName, extension);
 			
 			bool continue_Test = true;
 			int result = 0;
-			double maxUser = 0;
 			double maxMemory = 0;
+			double maxTime = 0;
             
-			class_Test_Res[] test_results = Test_Mod.Test(ref solution, ref continue_Test, ref result, ref maxUser, ref maxMemory, first_incorrect, progressBar);
+			class_Test_Res[] test_results = Test_Mod.Test(ref solution, ref continue_Test, ref result, ref maxMemory, ref maxTime, first_incorrect, progressBar);
 			// Testing leaves the process in the run folder, which is deleted below.
 			System.IO.Directory.SetCurrentDirectory(System.Windows.Forms.Application.StartupPath);
 			// When testing is stopped, nothing is recorded. Only the run folder is removed.
@@ -637,9 +637,9 @@ namespace Protest {
 			System.IO.Directory.CreateDirectory(directory);
 
 			string[] content = new string[test_results.Length + 1];
-			// The first line holds result, maxUser and maxMemory. Each following line holds the
+			// The first line holds result, maxMemory and maxTime. Each following line holds the
 			// verdict, memory and time for test i+1.
-			content[0] = (result.ToString() + " " + maxUser.ToString() + " " + maxMemory.ToString());
+			content[0] = (result.ToString() + " " + maxMemory.ToString() + " " + maxTime.ToString());
 
 			for (int i = 0; i < test_results.Length; i++) {
 				// Test outputs are numbered from 1 and padded to three digits, matching Get_Test.

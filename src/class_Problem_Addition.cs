@@ -467,19 +467,19 @@ namespace Protest
 
 		public void Tag_Leave(object sender, EventArgs e)
 		{
-			bool unic = true;
+			bool unique = true;
 
 			// A tag that is empty or repeats another box in the panel is cleared in the problem
 			// and its box removed when focus leaves.
-			for (int i = 0; i < panelTags.Controls.Count && unic == true; i++)
+			for (int i = 0; i < panelTags.Controls.Count && unique == true; i++)
 			{
 				if (panelTags.Controls[i] != (sender as TextBox) && panelTags.Controls[i].Text == (sender as TextBox).Text)
 				{
-					unic = false;
+					unique = false;
 				}
 			}
 
-			if ((sender as TextBox).Text == "" || !unic)
+			if ((sender as TextBox).Text == "" || !unique)
 			{
 				// Tags are cleared to "" rather than removed so the slot numbers held by other
 				// boxes stay valid.
@@ -770,18 +770,18 @@ namespace Protest
 		public bool Check_Problem_Show(int list_index)
 		{
 			class_Problem x = Get_Problem(list_index);
-			bool RES = x.Get_Name() != "";
+			bool name = x.Get_Name() != "";
 			if (Bad_Folder(x.Get_Name()))
 			{
-				RES = false;
+				name = false;
 			}
 			// Names must be unique among the queued problems and absent from the problems table;
 			// captions below follow the same two rules.
-			for (int i = 0; i < problemsList.Rows.Count && RES != false; i++)
+			for (int i = 0; i < problemsList.Rows.Count && name != false; i++)
 			{
 				if (i != list_index && x.Get_Name() == Get_Problem(i).Get_Name())
 				{
-					RES = false;
+					name = false;
 				}
 			}
 			//проверка существует ли задача в бд
@@ -801,7 +801,7 @@ namespace Protest
 			{
 
 			}
-			RES &= p == 0;
+			name &= p == 0;
 
 			bool Caption = x.Get_Caption() != "";
 			for (int i = 0; i < problemsList.Rows.Count && Caption != false; i++)
@@ -902,7 +902,7 @@ namespace Protest
 				x.Set_Test_Count(0);
 			}
 
-			if (!RES)
+			if (!name)
 			{
 				textBoxName.BackColor = RED;
 			}
@@ -1018,7 +1018,7 @@ namespace Protest
 			}
 
 
-			if (RES == true)
+			if (name == true)
 			{
 				if (Caption == true)
 				{

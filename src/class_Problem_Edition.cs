@@ -94,14 +94,14 @@ namespace Protest
 
         public void Tag_Leave(object sender, EventArgs e)
         {
-            bool f = true;
-            for (int i = 0; (i < panelTags.Controls.Count) && (f != false); i++)
+            bool unique = true;
+            for (int i = 0; (i < panelTags.Controls.Count) && (unique != false); i++)
                 if ((panelTags.Controls[i] != (sender as TextBox)) && (panelTags.Controls[i].Text == (sender as TextBox).Text))
-                    f = false;
+                    unique = false;
 
             // Empty tags and duplicates of another box's text are dropped when focus leaves the
             // box.
-            if ((((sender as TextBox).Text == "")) || (!f))
+            if ((((sender as TextBox).Text == "")) || (!unique))
             {
                 // The tag slot is blanked instead of removed so the other tag boxes keep valid
                 // indexes in their Tag property. Blank slots are skipped on display and on save.
@@ -206,21 +206,21 @@ namespace Protest
 
         void buttonSelectChecker_Click(object sender, EventArgs e)
         {
-            OpenFileDialog myStream = new OpenFileDialog();
-            myStream.FileName = "";
-            myStream.CheckFileExists = true;
-            myStream.CheckPathExists = true;
-            myStream.AutoUpgradeEnabled = true;
-            myStream.ValidateNames = true;
-            myStream.Filter = "All |*.*";
-            myStream.InitialDirectory = (Application.StartupPath + @"\ProblemSet\" + _problem.Get_Name());
+            OpenFileDialog dialog = new OpenFileDialog();
+            dialog.FileName = "";
+            dialog.CheckFileExists = true;
+            dialog.CheckPathExists = true;
+            dialog.AutoUpgradeEnabled = true;
+            dialog.ValidateNames = true;
+            dialog.Filter = "All |*.*";
+            dialog.InitialDirectory = (Application.StartupPath + @"\ProblemSet\" + _problem.Get_Name());
 
-            if ((myStream.ShowDialog() == DialogResult.OK) && (myStream.FileName.Length > 0))
+            if ((dialog.ShowDialog() == DialogResult.OK) && (dialog.FileName.Length > 0))
             {
-                problem.Set_Checker_Dir(Path.GetDirectoryName(myStream.FileName));
-                problem.Set_Checker_Name(Path.GetFileNameWithoutExtension(myStream.FileName));
-                problem.Set_Checker_Extention(Path.GetExtension(myStream.FileName));
-                buttonSelectChecker.Text = Path.GetFileName(myStream.FileName);
+                problem.Set_Checker_Dir(Path.GetDirectoryName(dialog.FileName));
+                problem.Set_Checker_Name(Path.GetFileNameWithoutExtension(dialog.FileName));
+                problem.Set_Checker_Extention(Path.GetExtension(dialog.FileName));
+                buttonSelectChecker.Text = Path.GetFileName(dialog.FileName);
                 buttonSelectChecker.BackColor = BLUE;
             }
         }
@@ -417,12 +417,12 @@ namespace Protest
 
         public bool Check_Problem_Show()
         {
-            bool f = true;
+            bool isName = true;
             // Name and caption
             if (problem.Get_Name() == "")
-                f = false;
+                isName = false;
             if (Bad_Folder(problem.Get_Name()))
-                f = false;
+                isName = false;
 
             string sql = "SELECT [name] FROM [problems] WHERE [name]='" + Escape_Sql(problem.Get_Name()) + "';";
             DataRow[] dr = mydb.drExecute(sql);
@@ -441,7 +441,7 @@ namespace Protest
             // The name is valid if no row has it, or if the only row is this problem's own
             // original name. For example, renaming "sum" to "sum" passes, but renaming it to an
             // existing "max" fails.
-            f &= (cnt == 0) || ((cnt == 1) && (_problem.Get_Name() == problem.Get_Name()));
+            isName &= (cnt == 0) || ((cnt == 1) && (_problem.Get_Name() == problem.Get_Name()));
 
             bool isCaption = (problem.Get_Caption() != "");
 
@@ -502,7 +502,7 @@ namespace Protest
                 isChecker &= File.Exists(Application.StartupPath + @"\standart_checkers\" + problem.Get_Standart_Checker_Name() + problem.Get_Standart_Checker_Extention());
             }
 
-            if (!f)
+            if (!isName)
                 textBoxName.BackColor = RED;
             else
                 textBoxName.BackColor = WHITE;
@@ -559,9 +559,9 @@ namespace Protest
                 buttonSelectChecker.BackColor = WHITE;
             }
 
-            // The name check (f) also counts toward the result, so an empty, clashing or badly
+            // The name check (isName) also counts toward the result, so an empty, clashing or badly
             // formed name makes the problem incorrect.
-            if (f && isCaption && isStatement && isChecker && isInputFile && isOutputFile && isMemoryLimit && isTimeLimit && isMaxScore)
+            if (isName && isCaption && isStatement && isChecker && isInputFile && isOutputFile && isMemoryLimit && isTimeLimit && isMaxScore)
                 return isChecker;
             else
                 return false;

@@ -101,17 +101,17 @@ namespace Protest {
 		/// already owns the extension.
 		/// </summary>
 		public void Tag_Leave(object sender, System.EventArgs e) {
-			bool canremove = true;
-			for(int i = 0; i < panelTags.Controls.Count && canremove != false; i++) {
+			bool keep = true;
+			for(int i = 0; i < panelTags.Controls.Count && keep != false; i++) {
 				if(panelTags.Controls[i] != (sender as TextBox) && panelTags.Controls[i].Text == (sender as TextBox).Text) {
-					canremove	= false;
+					keep	= false;
 				}
 			}
 			if(checkTag(sender) == false) {
-				canremove = false;
+				keep = false;
 			}
 
-			if((sender as TextBox).Text == "" || !canremove) {
+			if((sender as TextBox).Text == "" || !keep) {
 				panelTags.Controls.Remove(sender as TextBox);
 			}
 		}
