@@ -100,7 +100,7 @@ namespace Protest {
         }
 
 		public class_ProblemSet(
-			class_Database mybd,
+			class_Database _mydb,
 			DataGridView dataProblems,
 			RichTextBox richStatement,
 			TextBox textBoxName,
@@ -119,7 +119,7 @@ namespace Protest {
             class_Settings _settings
 			) {
 			
-			mydb = mybd;
+			mydb = _mydb;
 
 			this.dataProblems = dataProblems;
 			this.richStatement = richStatement;

@@ -819,15 +819,15 @@ namespace Protest
             // CopyDir calls File.Copy without overwrite and would throw on an existing file.
             if (_problem.Get_Name() != problem.Get_Name())
             {
-                string dir2 = Application.StartupPath + @"\ProblemSet\" + problem.Get_Name();
-                string dir3 = Application.StartupPath + @"\ProblemSet\" + _problem.Get_Name();
+                string new_dir = Application.StartupPath + @"\ProblemSet\" + problem.Get_Name();
+                string old_dir = Application.StartupPath + @"\ProblemSet\" + _problem.Get_Name();
 
-                if (Directory.Exists(dir2))
-                    Directory.Delete(dir2, true);
+                if (Directory.Exists(new_dir))
+                    Directory.Delete(new_dir, true);
 
-                CopyDir(dir3, dir2);
+                CopyDir(old_dir, new_dir);
 
-                Directory.Delete(dir3, true);
+                Directory.Delete(old_dir, true);
             }
         }
     }

@@ -169,7 +169,7 @@ namespace Protest
             DataRow[] rows = otherdb.drExecute( sql );
 
             foreach ( DataRow r in rows ) {
-                if ( Correct_Captpion( find, r["caption"].ToString().Trim() ) ) {
+                if ( Correct_Caption( find, r["caption"].ToString().Trim() ) ) {
                     sql = "SELECT [id] FROM [problems] WHERE [name] = '" + Quote( r["name"].ToString().Trim() ) + "' OR [caption] = '" + Quote( r["caption"].ToString().Trim() ) + "';";
                     DataRow[] rows2 = mydb.drExecute( sql );
 
@@ -224,7 +224,7 @@ namespace Protest
         /// With the register button on, refines the LIKE match into a case-sensitive substring
         /// test; otherwise every row passes.
         /// </summary>
-        private bool Correct_Captpion( string find, string caption )
+        private bool Correct_Caption( string find, string caption )
         {
             bool res = true;
             if ( register && find != "%" ) {
@@ -296,7 +296,7 @@ namespace Protest
             // other database.
             sql = "SELECT [id] FROM [problems] WHERE [name] = '" + Quote( problem.Get_Name() ) + "';";
             DataRow[] rows = mydb.drExecute( sql );
-            int x = Convert.ToInt32( rows[0]["id"].ToString().Trim() );
+            int problem_id = Convert.ToInt32( rows[0]["id"].ToString().Trim() );
 
             sql = "SELECT [caption] FROM [topics] WHERE [id] IN (SELECT [topic_id] FROM [tags] WHERE [problem_id] = " + id.ToString() + ");";
             rows = otherdb.drExecute( sql );
@@ -309,22 +309,22 @@ namespace Protest
 
                 // -1 means the topic does not exist locally yet; if several rows match, the last
                 // one wins.
-                int y = -1;
+                int topic_id = -1;
 
                 foreach ( DataRow t in rowstemp ) {
-                    y = Convert.ToInt32( t["id"].ToString().Trim() );
+                    topic_id = Convert.ToInt32( t["id"].ToString().Trim() );
                 }
 
-                if ( y == -1 ) {
+                if ( topic_id == -1 ) {
                     sql = "INSERT INTO [topics] ([caption]) VALUES ('" + Quote( name ) + "');";
                     mydb.iExecuteNonQuery( sql, 1 );
 
                     sql = "SELECT [id] FROM [topics] WHERE [caption] = '" + Quote( name ) + "';";
                     rowstemp = mydb.drExecute( sql );
-                    y = Convert.ToInt32( rowstemp[0]["id"].ToString().Trim() );
+                    topic_id = Convert.ToInt32( rowstemp[0]["id"].ToString().Trim() );
                 }
 
-                sql = "INSERT INTO [tags] ([problem_id], [topic_id]) VALUES (" + x.ToString() + ", " + y.ToString() + ");";
+                sql = "INSERT INTO [tags] ([problem_id], [topic_id]) VALUES (" + problem_id.ToString() + ", " + topic_id.ToString() + ");";
                 mydb.iExecuteNonQuery( sql, 1 );
             }
             DirectoryCopy( sourceDir, destDir, true );

@@ -61,10 +61,10 @@ namespace Protest
 		{
 			formImport frm = new formImport(settings);
 			frm.ShowDialog();
-			Refresh_dataPromlems();
+			Refresh_dataProblems();
 		}
 
-		public void Refresh_dataPromlems()
+		public void Refresh_dataProblems()
 		{
 			ProblemSet.Load_Problems_To_List(comboShow.SelectedIndex, textSearch.Text, checkRegister.Checked, -1);
 		}

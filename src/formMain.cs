@@ -454,13 +454,13 @@ namespace Protest
             // Single quotes are doubled so that a caption containing ' stays one SQL string
             // literal.
             String sql_query = "SELECT [id] FROM [topics] WHERE caption = '" + comboAddTag.Text.Replace("'", "''") + "';";
-            DataRow[] myd = mydb.drExecute(sql_query);
+            DataRow[] rows = mydb.drExecute(sql_query);
             // item_id stays 0 when no topic has this caption. If several rows match, the last one
             // wins.
             int item_id = 0;
-            foreach (DataRow ddr in myd)
+            foreach (DataRow row in rows)
             {
-                item_id = Convert.ToInt32 (ddr["id"].ToString().Trim());
+                item_id = Convert.ToInt32 (row["id"].ToString().Trim());
             }
 
             TextBox tb = ProblemSet.Get_New_Tag(comboAddTag.Text, item_id);
@@ -747,10 +747,10 @@ namespace Protest
                     return;
                 }
                 String sql_query = "SELECT * FROM [submissions] WHERE [id] = " + submissionId + ";";
-                DataRow[] yyr = mydb.drExecute(sql_query);
+                DataRow[] rows = mydb.drExecute(sql_query);
                 // This expects exactly the submission row for this id to exist. The extension
                 // decides what is opened.
-                String ext = yyr[0]["extention"].ToString().Trim();
+                String ext = rows[0]["extention"].ToString().Trim();
                 if (ext != ".exe")
                 {
                     // A source file is opened with its associated program. For an .exe, only the

@@ -7,7 +7,7 @@ namespace Protest
     public partial class formMessage : Form
     {
         private class_Settings settings;
-        private int rezult;
+        private int result;
 
         /// <summary>
         /// Shows the dialog modally. Yes gives Yes, No or Ok gives No, and Cancel or closing the
@@ -19,10 +19,10 @@ namespace Protest
             labelMessage.Text = ( settings != null ) ? settings.translateString( msg ) : msg;
             base.ShowDialog();
 
-            if ( rezult == 1 ) {
+            if ( result == 1 ) {
                 return DialogResult.Yes;
             }
-            else if ( rezult == -1 ) {
+            else if ( result == -1 ) {
                 return DialogResult.No;
             }
             else {
@@ -65,7 +65,7 @@ namespace Protest
             InitializeComponent();
 
             settings = _settings;
-            rezult = 0;
+            result = 0;
 
             int buttonWidth = 76;
             int buttonHeight = 23;
@@ -107,7 +107,7 @@ namespace Protest
         }
         private void buttonYes_Click(object sender, EventArgs e)
         {
-            rezult = 1;
+            result = 1;
             Close();
         }
         public new void Dispose()
@@ -117,7 +117,7 @@ namespace Protest
 
         private void buttonNo_Click(object sender, EventArgs e)
         {
-            rezult = -1;
+            result = -1;
             Close();
         }
     }
