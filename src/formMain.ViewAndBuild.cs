@@ -172,8 +172,8 @@ namespace Protest
                 DocumentForm document = (DocumentForm)documentTemp;
                 if ((sender as ToolStripMenuItem).Checked)
                 {
-                    // Margin 0 holds the line numbers; a width of 35 shows them and 0 hides them.
-                    document.Scintilla.Margins.Margin0.Width = 35;
+                    // Margin 0 holds the line numbers; its full width shows them and 0 hides them.
+                    document.Scintilla.Margins.Margin0.Width = class_CodeStudio.LINE_NUMBERS_MARGIN_WIDTH;
                 }
                 else
                 {
