@@ -4,10 +4,6 @@ using System.Data;
 using System.IO;
 using System.Windows.Forms;
 using System.Drawing;
-using WeifenLuo.WinFormsUI.Docking;
-using System.Reflection.Emit;
-using System.Resources;
-using Microsoft.CSharp;
 
 namespace Protest
 {
