@@ -25,7 +25,7 @@ namespace Protest.Tests
             return Ui.Get<class_CodeStudio>(main, "CodeStudio").ActiveDocument;
         }
 
-        // Job 20: New, Save (asking for a name), Save As, Open of a file already open, Save All
+        // New, Save (asking for a name), Save As, Open of a file already open, Save All
         // and Close work on real files; the language follows the saved name.
         [Fact]
         public void CodeStudioFiles()
@@ -68,7 +68,7 @@ namespace Protest.Tests
             }
         }
 
-        // Job 20: Exit with a changed document asks while the main form is shown; No closes all.
+        // Exit with a changed document asks while the main form is shown; No closes all.
         [Fact]
         public void CodeStudioExitWithChanges()
         {
@@ -85,7 +85,7 @@ namespace Protest.Tests
             }
         }
 
-        // Job 21: the Edit menu works on the active document's text.
+        // The Edit menu works on the active document's text.
         [Fact]
         public void CodeStudioEditing()
         {
@@ -147,7 +147,7 @@ namespace Protest.Tests
             }
         }
 
-        // Job 22: toolbar, word wrap, end of line, zoom, line numbers (kept in the settings) and
+        // Toolbar, word wrap, end of line, zoom, line numbers (kept in the settings) and
         // the language menu apply to the open documents.
         [Fact]
         public void CodeStudioView()
@@ -183,7 +183,7 @@ namespace Protest.Tests
             }
         }
 
-        // Job 22: a new document follows the View menu's line numbers and word wrap.
+        // A new document follows the View menu's line numbers and word wrap.
         [Fact]
         public void CodeStudioNewDocumentFollowsView()
         {
@@ -205,7 +205,7 @@ namespace Protest.Tests
             catch (InvalidOperationException) { return false; }
         }
 
-        // Job 23: Compile and Run put the program's output in STDOUT and its exit code in INFO,
+        // Compile and Run put the program's output in STDOUT and its exit code in INFO,
         // also when the program or the compiler writes a lot to its other stream, Abort stops a
         // running program, and the panels come back from the Windows menu.
         [Fact]

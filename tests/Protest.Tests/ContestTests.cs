@@ -58,7 +58,7 @@ namespace Protest.Tests
             return row.Cells.Cast<DataGridViewCell>().Select(c => c.Value.ToString()).ToArray();
         }
 
-        // Job 15: contests are added, renamed in the caption cell and deleted when ticked.
+        // Contests are added, renamed in the caption cell and deleted when ticked.
         [Fact]
         public void AddRenameAndDeleteContests()
         {
@@ -77,7 +77,7 @@ namespace Protest.Tests
             }
         }
 
-        // Job 16: the participants' folders are matched to users, each solution is tested, and
+        // The participants' folders are matched to users, each solution is tested, and
         // the scores, totals and colours are shown and stored for the contest.
         [Fact]
         public void RunContestOverParticipantFolders()
@@ -101,7 +101,7 @@ namespace Protest.Tests
             }
         }
 
-        // Job 16: a cell shows the points of a problem whose max score isn't 100, coloured
+        // A cell shows the points of a problem whose max score isn't 100, coloured
         // against that max, and the Total is the sum of the cells, after the run and reloaded.
         [Fact]
         public void ContestCellsShowPointsOfEachMaxScore()
@@ -133,7 +133,7 @@ namespace Protest.Tests
             }
         }
 
-        // Job 17: a cell's context menu tests another file for it and shows its protocol.
+        // A cell's context menu tests another file for it and shows its protocol.
         [Fact]
         public void RetestOneContestCellAndShowItsProtocol()
         {
@@ -167,7 +167,7 @@ namespace Protest.Tests
             }
         }
 
-        // Job 9 and job 17: the Submit cell and Show solution hand the stored source to xdg-open.
+        // The Submit cell and Show solution hand the stored source to xdg-open.
         [Fact]
         public void OpenStoredSourcesWithXdgOpen()
         {
@@ -191,7 +191,7 @@ namespace Protest.Tests
             Environment.SetEnvironmentVariable("PATH", path);
         }
 
-        // Job 18: the export writes <caption>.xlsx with the title, the headers and the grid; a
+        // The export writes <caption>.xlsx with the title, the headers and the grid; a
         // caption that can't be a file name is refused.
         [Fact]
         public void ExportContestResults()
@@ -221,7 +221,7 @@ namespace Protest.Tests
             }
         }
 
-        // Job 19: a user's charts count solved and unsolved problems, solved ones by difficulty,
+        // A user's charts count solved and unsolved problems, solved ones by difficulty,
         // and submissions per day.
         [Fact]
         public void StatisticsPerUser()

@@ -10,7 +10,7 @@ namespace Protest.Tests
     [Collection("Program")]
     public class ProblemSetTests
     {
-        // Job 1: the main window opens with its four tabs, and a fresh file gets its tables.
+        // The main window opens with its four tabs, and a fresh file gets its tables.
         [Fact]
         public void StartCreatesTablesAndOpensFourTabs()
         {
@@ -26,7 +26,7 @@ namespace Protest.Tests
                 Assert.Contains(table, tables);
         }
 
-        // Job 2: a ticked folder is queued under its folder's name and added with its tests.
+        // A ticked folder is queued under its folder's name and added with its tests.
         [Fact]
         public void AddProblemsFromFolders()
         {
@@ -70,7 +70,7 @@ namespace Protest.Tests
             }
         }
 
-        // Job 2: with the last queued row selected, one press adds every ticked problem.
+        // With the last queued row selected, one press adds every ticked problem.
         [Fact]
         public void AddProblemsWithLastRowSelected()
         {
@@ -98,7 +98,7 @@ namespace Protest.Tests
             }
         }
 
-        // Job 8: a loaded solution is compiled, run on each test and judged by the standard
+        // A loaded solution is compiled, run on each test and judged by the standard
         // checker; the submission, its protocol and the solved percent are stored. A cancelled
         // load keeps the solution box as it was.
         [Fact]
@@ -131,7 +131,7 @@ namespace Protest.Tests
             }
         }
 
-        // Job 8, its rules: a wrong answer is judged WA by the checker, a source that does not
+        // A wrong answer is judged WA by the checker, a source that does not
         // compile is CE on every test, even beside an .exe of its name left in the run folder,
         // and the score counts the passed tests only.
         [Fact]
@@ -155,7 +155,7 @@ namespace Protest.Tests
             }
         }
 
-        // Job 3: the list follows the show filter, the search text and its case, the tag chips,
+        // The list follows the show filter, the search text and its case, the tag chips,
         // and sorts Id as a number and Difficulty by rank.
         [Fact]
         public void FindProblemsByFilterSearchTagsAndSort()
@@ -194,7 +194,7 @@ namespace Protest.Tests
             }
         }
 
-        // Job 4 and job 9: selecting a problem shows its fields, statement and submissions, which
+        // Selecting a problem shows its fields, statement and submissions, which
         // sort by any column; the Protocol cell of a submission opens its protocol with each
         // test's output.
         [Fact]
@@ -233,7 +233,7 @@ namespace Protest.Tests
             }
         }
 
-        // Job 5: Edit, then Save stores the fields and the difficulty in English, keeps the
+        // Edit, then Save stores the fields and the difficulty in English, keeps the
         // checker, and refuses an empty max score or the name "."; Cancel puts the stored values
         // back, and an empty statement when its file is missing.
         [Fact]
@@ -278,7 +278,7 @@ namespace Protest.Tests
             }
         }
 
-        // Job 6: the test editor adds a test, loads an input from a file, keeps the edits when the
+        // The test editor adds a test, loads an input from a file, keeps the edits when the
         // load is cancelled, saves the edited input and answer, deletes a ticked test renumbering
         // the rest, and stores the count.
         [Fact]
@@ -317,7 +317,7 @@ namespace Protest.Tests
             }
         }
 
-        // Job 6: deleting a test above the selected one, then selecting another, keeps every
+        // Deleting a test above the selected one, then selecting another, keeps every
         // remaining test's own input and answer.
         [Fact]
         public void DeleteTestAboveSelectedKeepsTheOthers()
@@ -348,7 +348,7 @@ namespace Protest.Tests
             }
         }
 
-        // Job 7: only the ticked problems are deleted, with their folders, after Yes.
+        // Only the ticked problems are deleted, with their folders, after Yes.
         [Fact]
         public void DeleteTickedProblems()
         {
@@ -369,7 +369,7 @@ namespace Protest.Tests
             }
         }
 
-        // Job 10: a problem's submissions lose their stored files and show as not available.
+        // A problem's submissions lose their stored files and show as not available.
         [Fact]
         public void DeleteProblemSubmissions()
         {

@@ -28,7 +28,7 @@ namespace Protest.Tests
             return other;
         }
 
-        // Job 11: the problems of another installation's folder are listed and the ticked ones
+        // The problems of another installation's folder are listed and the ticked ones
         // imported with their files and tags; one whose folder is missing is left out.
         [Fact]
         public void ImportProblemsFromAnotherInstallation()
@@ -58,7 +58,7 @@ namespace Protest.Tests
             }
         }
 
-        // Job 11: the search box shows with the designer's width, and typing in it filters the
+        // The search box shows with the designer's width, and typing in it filters the
         // found problems, by case too with Use register on.
         [Fact]
         public void SearchProblemsToImport()
@@ -88,7 +88,7 @@ namespace Protest.Tests
             }
         }
 
-        // Job 12: a compiler is added with its path, parameters and extensions, another is renamed
+        // A compiler is added with its path, parameters and extensions, another is renamed
         // keeping its extension and path when the path dialog is cancelled, and one is deleted.
         [Fact]
         public void ManageCompilers()
@@ -134,7 +134,7 @@ namespace Protest.Tests
             }
         }
 
-        // Job 12: in Russian every button of the compilers' tool strip is on the strip and
+        // In Russian every button of the compilers' tool strip is on the strip and
         // inside the form.
         [Fact]
         public void CompilerButtonsFitInRussian()
@@ -153,7 +153,7 @@ namespace Protest.Tests
             }
         }
 
-        // Job 13: a user is added, renamed with a folder, shown on the Statistics tab, and deleted.
+        // A user is added, renamed with a folder, shown on the Statistics tab, and deleted.
         [Fact]
         public void ManageUsers()
         {
@@ -187,7 +187,7 @@ namespace Protest.Tests
             }
         }
 
-        // Job 14: switching the language renames the open main window and the dialogs opened
+        // Switching the language renames the open main window and the dialogs opened
         // after; switching back restores the English texts.
         [Fact]
         public void SwitchInterfaceLanguage()
@@ -223,7 +223,7 @@ namespace Protest.Tests
             }
         }
 
-        // Jobs 14 and 22: a first start that only reads the settings saves them as they were, so
+        // A first start that only reads the settings saves them as they were, so
         // the next start keeps the language and the code studio's toolbar and line numbers.
         [Fact]
         public void SettingsKeptAcrossStarts()
@@ -247,7 +247,7 @@ namespace Protest.Tests
             }
         }
 
-        // Job 24: About shows the program's name in a message.
+        // About shows the program's name in a message.
         [Fact]
         public void About()
         {
