@@ -89,7 +89,7 @@ namespace Protest{
             this.correct = false;
             tags = new string[N];
             for (int i = 0; i < N; i++){
-                tags[i] = new string('a', 0);
+                tags[i] = "";
             }
         }
         /// <summary>
@@ -99,7 +99,7 @@ namespace Protest{
         public class_Problem(class_Database mydb, int id){
             tags = new string[N];
             for (int i = 0; i < N; i++){
-                tags[i] = new string('a', 0);
+                tags[i] = "";
             }
             string query = "SELECT * FROM [problems] WHERE id = " + id.ToString() + ";";
             DataRow[] problems = mydb.drExecute(query);
@@ -145,7 +145,7 @@ namespace Protest{
         public class_Problem(){
             tags = new string[N];
             for (int i = 0; i < N; i++){
-                tags[i] = new string('a', 0);
+                tags[i] = "";
             }
         }
 

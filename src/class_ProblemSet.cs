@@ -298,7 +298,7 @@ namespace Protest {
                         DataGridViewRow row1 = new DataGridViewRow();
 
                         checkCell.Value = false;
-                        idCell.Value = Convert.ToInt32(row["id"].ToString().Trim().ToString());
+                        idCell.Value = Convert.ToInt32(row["id"].ToString().Trim());
                         captionCell.Value = row["caption"].ToString().Trim();
                         difficultyCell.Value = row["difficulty"].ToString().Trim();
 

@@ -256,7 +256,6 @@ namespace Protest
                 int tests = 0;
                 string name = e.Node.Text;
                 string title = e.Node.Text;
-                string statement = this.textBoxStatement.Text;
                 string input_file = this.textBoxInputFile.Text;
                 string output_file = this.textBoxOutputFile.Text;
                 string statement_name = "";

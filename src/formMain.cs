@@ -676,7 +676,6 @@ namespace Protest
                 // The id is read before Save_Problem and Close, and it is used afterwards to
                 // reselect the edited problem.
                 Int32 item_id = problem_edit.Get_Problem_id();
-                Int32 item_idrow = dataProblems.SelectedRows[0].Index;
 
                 problem_edit.Save_Problem();
 
