@@ -467,36 +467,36 @@ namespace Protest
 
         public void Test_Problem(int col, int row, string solution_path)
         {
-            string old_score = dataSolutions.Rows[row].Cells[col].Value.ToString();
-            string old_submission = dataSolutions.Rows[row].Cells[col].Tag.ToString();
+            string old_text = dataSolutions.Rows[row].Cells[col].Value.ToString();
+            string submission = dataSolutions.Rows[row].Cells[col].Tag.ToString();
 
             // A Tag that is a file name rather than a submission id leaves this at -1, so nothing
             // is deleted.
-            int old_submission1 = -1;
+            int old_submission = -1;
             try
             {
-                old_submission1 = Convert.ToInt32(old_submission);
+                old_submission = Convert.ToInt32(submission);
             }
             catch
             {
                 /* no submission */
             }
-            if (old_submission1 != -1)
+            if (old_submission != -1)
             {
-                ProblemSet.Delete_Submission(old_submission1, true);
+                ProblemSet.Delete_Submission(old_submission, true);
             }
 
             string query = "";
 
             // Non-numeric values such as "???" or "Error" count as 0 when the Total is adjusted.
-            int old_score1 = 0;
+            int old_score = 0;
             try
             {
-                old_score1 = Convert.ToInt32(old_score);
+                old_score = Convert.ToInt32(old_text);
             }
             catch
             {
-                old_score1 = 0;
+                old_score = 0;
             }
            
             dataSolutions.Rows[row].Cells[col].Value = settings.translateString("Testing");
@@ -512,7 +512,7 @@ namespace Protest
             int user_id = Convert.ToInt32(data[0]["id"].ToString().Trim());
             
             // Cleared so that an empty value after the call means no submission was recorded.
-            old_submission = "";
+            submission = "";
 
             ProblemSet.Test_Problem(problem_id, solution_path, 
                 false, 
@@ -520,22 +520,22 @@ namespace Protest
                 false, 
                 contest_id,
                 user_id,
-                ref old_submission,
+                ref submission,
                 null);
 
             // On error the cell's Tag is left unchanged, and the old score, whose submission is
             // deleted above, leaves the Total.
-            if (old_submission == "")
+            if (submission == "")
             {
                 Set_Score(row, dataSolutions.Columns.Count - 1,
-                    Convert.ToInt32(dataSolutions.Rows[row].Cells[dataSolutions.Columns.Count - 1].Value.ToString()) - old_score1, sum_max_score);
+                    Convert.ToInt32(dataSolutions.Rows[row].Cells[dataSolutions.Columns.Count - 1].Value.ToString()) - old_score, sum_max_score);
                 dataSolutions.Rows[row].Cells[col].Value = settings.translateString("Error");
                 return;
             }
 
-            dataSolutions.Rows[row].Cells[col].Tag = old_submission;
+            dataSolutions.Rows[row].Cells[col].Tag = submission;
 
-            query = "SELECT * FROM [submissions] WHERE [id] = " + old_submission.Replace("'", "''") + ";";
+            query = "SELECT * FROM [submissions] WHERE [id] = " + submission.Replace("'", "''") + ";";
             data = mydb.drExecute(query);
             int score = Convert.ToInt32(data[0]["score"].ToString().Trim());
 
@@ -548,7 +548,7 @@ namespace Protest
             // with this cell moving from 40 to 70 becomes 180.
             Set_Score(row, dataSolutions.Columns.Count - 1,
                 Convert.ToInt32(dataSolutions.Rows[row].Cells[dataSolutions.Columns.Count - 1].Value.ToString())
-                + score * max_score / 100 - old_score1, sum_max_score);
+                + score * max_score / 100 - old_score, sum_max_score);
             dataSolutions.Refresh();
         }
 
